@@ -1,0 +1,39 @@
+using Autodesk.Revit.DB.ExtensibleStorage;
+using System;
+
+namespace PelveZa.Revit.FramingDimensioning.Common.Factories
+{
+    public class SchemaFactory : IFactory<Schema, Guid>
+    {
+        private string _name;
+
+
+        public SchemaFactory(string name)
+        {
+            _name = name;
+        }
+
+
+        public Schema Create(Guid id)
+        {
+            // Values default to string.
+            return this.Create<string>(id); 
+        }
+
+        public Schema Create<T>(Guid id)
+        {
+            var b = new SchemaBuilder(id);
+
+            // Public levels let any add-in read and write.
+            b.SetReadAccessLevel(AccessLevel.Public);
+            b.SetWriteAccessLevel(AccessLevel.Public);
+
+            b.SetSchemaName(_name);
+
+            // The one map field, "name", maps Guid keys to T values.
+            b.AddMapField("name", typeof(Guid), typeof(T));
+
+            return b.Finish();
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+using PelveZa.Revit.ElementExtensions.FaceUtils;
+using PelveZa.Revit.ElementExtensions.ElementUtils;
+using Autodesk.Revit.UI;
+using Autodesk.Revit.DB.Architecture;
+using PelveZa.Revit.FramingExtensions.Utils;
+using PelveZa.CollectionExtensions;
+using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.Opening;
+using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses;
+using PelveZa.Revit.FramingExtensions4D.Classes.Framing.FramingServices;
+using PelveZa.Revit.FramingExtensions.FramingObjects.FramingObjectPropInfo;
+using PelveZa.Revit.FramingExtensions4D.Classes.Intersect;
+using PelveZa.Revit.FramingExtensions4D.Classes.Framing.FramingServices.Managers;
+using PelveZa.Revit.ElementExtensions.ElementRepositories.DummyTypeAndInstance;
+using PelveZa.Revit.ElementExtensions.ElementRepositories;
+using PelveZa.Revit.ElementExtensions.ElementUpdateTracker;
+using PelveZa.Revit.ElementExtensions.ElementExceptions;
+using PelveZa.Revit.FramingExtensions4D.Classes.Framing.Update.Openings.Trimmer;
+
+
+namespace PelveZa.Revit.FramingExtensions4D.Classes.Framing.Update.Openings.Trimmer
+{
+    /// <summary>
+    /// Builds the updater for the bottom trimmer of one opening. The class holds no state, so
+    /// Create can be called once per opening.
+    /// </summary>
+    public class BottomTrimmerUpdaterFactory
+    {
+        /// <summary>
+        /// The result is typed as IUpdater, Revit's dynamic model update interface, so callers
+        /// depend only on that contract.
+        /// </summary>
+        public static IUpdater Create(WallFramingManager frameManager, FramingHost frameHost,Document doc, TotalFrame totalWallFrame,
+                        FrameOpening fOpening, Level l, IProfileIntersectionProvider intersectManager)
+        {
+            // Each call returns a new instance bound to this opening, so no two openings share an
+            // updater.
+            return new BottomTrimmerUpdaterCustom(frameManager,fOpening,intersectManager);
+        }
+
+    }
+}

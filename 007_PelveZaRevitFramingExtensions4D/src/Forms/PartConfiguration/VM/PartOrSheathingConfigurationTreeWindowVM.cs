@@ -1,0 +1,492 @@
+namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using PelveZa.CommonControls.UI.TreeConfiguration.Classes;
+    using PelveZa.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
+    using PelveZa.Repository.Configuration;
+    using Revit.FramingExtensions4D.Classes.Utils;
+    using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
+    using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
+    using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
+    using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+    using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared;
+    using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V;
+    using Revit.WPFStyles.ObservableCollections;
+    using Ac.Revit.FramingIntegration;
+
+    using Ac.Mui;
+    using PelveZa.Utilities.ErrorLogUtils;
+
+
+    /// <summary>
+    /// View model for the settings tree window. It builds one tree node per settings group from the
+    /// configuration object and refreshes tab images when that object reports a change. T must be a
+    /// class with a parameterless constructor and must support XML configuration with persistence.
+    /// </summary>
+    public class PartOrSheathingConfigurationTreeWindowVM<T> : TreeWindowVM where T : class, IXmlConfiguration, IXmlConfigurationWithPersistance<T>, new()
+    {
+        private WPF_DOC_HACk _RDOC;
+
+        public WPF_DOC_HACk RDOC
+        {
+            get { return _RDOC; }
+            set { _RDOC = value; }
+        }
+
+        public T SAS { get => _sas; set => _sas = value; }
+
+        private T _sas = new T();
+
+        /// <summary>
+        /// The argument replaces the field initializer's new T(), so the default null leaves _sas
+        /// null. In that case no handler is attached, neither type test in InitTabs matches, and
+        /// the tree stays empty.
+        /// </summary>
+        public PartOrSheathingConfigurationTreeWindowVM(T sas = null)
+        {
+            _sas = sas;
+            // The handler is attached only when the configuration raises PropertyChanged.
+            // Otherwise tab images are set once, at the end of InitTabs, and never refreshed.
+            if (_sas is INotifyPropertyChanged settingsProfileNotify)
+            {
+                settingsProfileNotify.PropertyChanged += SettingsChangeed;
+            }
+
+            // This must run after _sas is assigned, because InitTabs picks the part or sheathing
+            // layout from the runtime type of _sas.
+            InitTabs();
+        }
+
+        /// <summary>
+        /// Base pack URI for part tree icons, with a trailing backslash so that a file name can be
+        /// appended. The choice is non-wall versus wall, then steel versus wood, giving four
+        /// folders. For example, a wall host with a wood tool gives
+        /// ...NonSheathingParts\Images\Tree\, and appending "OpeningTree.png" names the opening
+        /// icon.
+        /// </summary>
+        private string TreeImagesBasePathPartConf
+        {
+            get
+            {
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != GLOBAL_STATE.FRAME_HOST_TYPE_ENUM.WALL)
+                {
+
+                    return GLOBAL_STATE.IsSteelTool() ? "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal\\Tree\\" : "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorWood\\Tree\\";
+                }
+
+                return GLOBAL_STATE.IsSteelTool() ? "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesM\\Tree\\" : "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tree\\";
+            }
+        }
+
+        /// <summary>
+        /// Same four-way choice as TreeImagesBasePathPartConf, but under the sheathing resource
+        /// folders rather than NonSheathingParts.
+        /// </summary>
+        private string TreeImagesBasePathSheathingConf
+        {
+            get
+            {
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != GLOBAL_STATE.FRAME_HOST_TYPE_ENUM.WALL)
+                {
+                    return GLOBAL_STATE.IsSteelTool() ? "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal\\Tree\\" : "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorWood\\Tree\\";
+                }
+
+                return GLOBAL_STATE.IsSteelTool() ? "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesM\\Tree\\" : "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tree\\";
+            }
+        }
+
+        /// <summary>
+        /// Adds the tree nodes for whichever configuration type _sas holds, then applies tab images
+        /// once. Any exception is logged and swallowed, so nodes added before the failure stay in
+        /// the tree.
+        /// </summary>
+        private void InitTabs()
+        {
+            var isVisibleTreeOrTab = true;
+            try
+            {
+                // For any host other than a wall, the L, V and T connection nodes and the free-end
+                // start tabs are hidden. The only exception is when OPEN_ALL_TREE is exactly true.
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != GLOBAL_STATE.FRAME_HOST_TYPE_ENUM.WALL && GLOBAL_SETTINGS.OPEN_ALL_TREE != true)
+                {
+                    isVisibleTreeOrTab = false;
+                }
+
+
+                if (_sas is PartConfigurationVM sasPart)
+                {
+                    InitTabsPartConfiguration(sasPart, isVisibleTreeOrTab);
+                }
+
+                // This is a separate if rather than else if, so a type matching both checks would
+                // get both node sets added to the same TreeNodes.
+                if (_sas is SheathingConfigurationVM sasSheathing)
+                {
+                    InitTabsSheathingConfiguration(sasSheathing,isVisibleTreeOrTab);
+                }
+
+                // This call refreshes images for the tabs just added. It passes null sender and
+                // args, so the handler must not rely on either.
+                SettingsChangeed(null, null);
+            }
+            catch (Exception e)
+            {
+                ErrorLogger.LogError(e);
+            }
+        }
+        /// <summary>
+        /// Builds the part configuration tree with one or two generic image tabs per node. Nodes
+        /// are added in the order they appear in the window.
+        /// </summary>
+        private void InitTabsPartConfiguration(PartConfigurationVM sas,bool isVisibleTreeOrTab)
+        {
+            // Display attributes are initialised before any tab receives its Data object.
+            sas.InitDisplayAttributes();
+
+            var sheatingDimensionsTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("SheathingDimensionsTree_Tab1", Ac.Mui.Localization.GetString("globalCaptionPartDimensions"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\SheatingDimensions\\", "SheathingDimensionsTree_Tab1")
+            {
+                Data = sas.SheatingDimensionSettings
+            };
+            IEnumerable<ITreeViewTabProvider> sheatingDimensionsTabList = new List<ITreeViewTabProvider>() { sheatingDimensionsTab };
+            TreeViewNodeProvider sheatingDimensionsSelector = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionPartDimensions"), new ObservableCollectionEx<ITreeViewTabProvider>(sheatingDimensionsTabList), "SheatingDimensions") { ImageResourceName = TreeImagesBasePathPartConf + "SheathingDimensionsTree.png", Data = sas.SheatingDimensionSettings };
+
+            TreeNodes.Add(sheatingDimensionsSelector);
+
+
+            var sheathingLayoutTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("SheathingLayoutTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionPartLayout"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\SheathingLayout\\", "Sheathing_LayoutTree_Tab1")
+            {
+                Data = sas.SheatingLayoutSettings
+            };
+            var splitter = new Tabs.Shared.SplitSettingsTabProvider();
+
+            // The split settings tab needs a SplitS object to edit. An empty default is created
+            // here when none was loaded, and this changes the configuration object itself.
+            if (sas.SplitSettings.SplitS == null) {
+                sas.SplitSettings.SplitS = new PelveZa.SplitExtentions.SplitSettings();
+            }
+            splitter.Data = sas.SplitSettings;
+
+            // The layout node holds two tabs, the layout tab first and the split tab second. List
+            // order is tab order.
+            IEnumerable<ITreeViewTabProvider> tabs = new List<ITreeViewTabProvider>() { sheathingLayoutTab, splitter };
+            var sheathingLayoutTab1 = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionPartLayout"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs), "SheathingLayout");
+            sheathingLayoutTab1.ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png";
+            sheathingLayoutTab1.Data = sas.SheatingLayoutSettings;
+            TreeNodes.Add(sheathingLayoutTab1);
+
+            //DivisionProfileSingleLayerTab
+            var divisionProfileSingleLayerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("DivisionProfileSingleLayerTab", FramingLocalizationUtils.GetString("globalCaptionPartLayout"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\SheathingLayout\\", "Sheathing_LayoutTree_Tab1")
+            {
+                Data = sas.SheatingLayoutSettings
+            };
+
+            IEnumerable<ITreeViewTabProvider> divisionProfileTabs = new List<ITreeViewTabProvider>() { divisionProfileSingleLayerTab };
+            var divisionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionDivisionProfile"), new ObservableCollectionEx<ITreeViewTabProvider>(divisionProfileTabs), "DivisionProfile");
+            divisionTabTreeView.ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png";
+            divisionTabTreeView.Data = sas.SheatingLayoutSettings;
+            TreeNodes.Add(divisionTabTreeView);
+
+            //SheatingMarkTabSingleLayer
+            var sheathingMarkSingleLayerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("SheatingMarkTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionSheathingMark"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\Mark\\", "Sheathing_MarkTree_Tab1")
+            {
+                Data = sas.SheatingMarkSettings
+            };
+            IEnumerable<ITreeViewTabProvider> sheathingMarkSingleTabs = new List<ITreeViewTabProvider>() { sheathingMarkSingleLayerTab };
+            var sheathingMarkTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingMark"), new ObservableCollectionEx<ITreeViewTabProvider>(sheathingMarkSingleTabs), "SheathingMark");
+            sheathingMarkTabTreeView.ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png";
+            sheathingMarkTabTreeView.Data = sas.SheatingMarkSettings;
+            TreeNodes.Add(sheathingMarkTabTreeView);
+
+            var sheathingAdditionalOpening = new Tabs.GenericMouseMoveChangeImageTabProviderBase("AdditionalOpeningOffsetTabTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionOpening"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\Opening\\", "Sheathing_OpeningTree_Tab1")
+            {
+                Data = sas.AdditionalOpeningOffsets
+            };
+            IEnumerable<ITreeViewTabProvider> openingTabs = new List<ITreeViewTabProvider>() { sheathingAdditionalOpening };
+            var additionalOpeningTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionOpening"), new ObservableCollectionEx<ITreeViewTabProvider>(openingTabs), "Opening");
+            additionalOpeningTabTreeView.ImageResourceName = TreeImagesBasePathPartConf + "OpeningTree.png";
+            additionalOpeningTabTreeView.Data = sas.AdditionalOpeningOffsets;
+            TreeNodes.Add(additionalOpeningTabTreeView);
+
+
+            var lConnectionOuterCornerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionOuterCorner"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\L\\Outer-Corner-Inner-Sheating\\", "LConnectionTree_Tab1")
+            {
+                Data = sas.LConnectionSettings.OuterCorner
+            };
+            var lConnectionInnerCornerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionInnerInnerCorner"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\L\\Inner-Corner-Inner-Sheating\\", "LConnectionTree_Tab2")
+            {
+                Data = sas.LConnectionSettings.InnerCorner
+            };
+            
+            // The inner corner tab is listed before the outer corner tab, so it is shown first
+            // even though the outer corner tab is created first.
+            IEnumerable<ITreeViewTabProvider> lInnerOuterTabs = new List<ITreeViewTabProvider>() { lConnectionInnerCornerTab, lConnectionOuterCornerTab };
+            var lConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionLConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(lInnerOuterTabs), "LOutterCornerInner")
+            {
+                ImageResourceName = TreeImagesBasePathPartConf + "LConnectionTree.png",
+                Data = sas.LConnectionSettings,
+                IsVisible = isVisibleTreeOrTab
+            };
+            TreeNodes.Add(lConnectionTabTreeView);
+
+            //V Connection
+
+            var vConnectionOuterCornerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionOuterCorner"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\V\\Outer-Corner-Inner-Sheating\\", "LConnectionTree_Tab1")
+            {
+                Data = sas.VConnectionSettings.OuterCorner
+            };
+            var vConnectionInnerCornerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionInnerInnerCorner"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\V\\Inner-Corner-Inner-Sheating\\", "LConnectionTree_Tab2")
+            {
+                Data = sas.VConnectionSettings.InnerCorner
+            };
+
+            // Same inner-then-outer tab order as the L connection node.
+            IEnumerable<ITreeViewTabProvider> vInnerOuterTabs = new List<ITreeViewTabProvider>() { vConnectionInnerCornerTab, vConnectionOuterCornerTab };
+            var vConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionVConnectionTree"), new ObservableCollectionEx<ITreeViewTabProvider>(vInnerOuterTabs), "LOutterCornerInner")
+            {
+                ImageResourceName = TreeImagesBasePathPartConf + "VConnectionTree.png",
+                Data = sas.VConnectionSettings,
+                IsVisible = isVisibleTreeOrTab
+            };
+            TreeNodes.Add(vConnectionTabTreeView);
+
+            //F Connection
+            var freeEndStartTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionStartEndConnection"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Start-End-Connection-Inner\\", "EndConnectionTree_Tab1")
+            {
+                Data = sas.FreeEndConnectionSettings.StartEndConnectionSheatingSettings,
+                IsVisible = isVisibleTreeOrTab
+            };
+
+            var freeEndStartEndTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSingleSettingsTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionFreeEndStart"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Free-End-Outer-Inner\\", "EndConnectionTree_Tab3")
+            {
+                Data = sas.FreeEndConnectionSettings.FreeEndConnectionSheatingSettings
+            };
+            var freeEndEndTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSingleSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionFreeEndEnd"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Free-End-End-Outer-Inner\\", "EndConnectionTree_Tab4")
+            {
+                Data = sas.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings
+            };
+            IEnumerable<ITreeViewTabProvider> fInnerOuterTabs = new List<ITreeViewTabProvider>() { freeEndStartTab, freeEndStartEndTab, freeEndEndTab };
+            var fConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionFreeEndConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(fInnerOuterTabs), "FConnection")
+            {
+                ImageResourceName = TreeImagesBasePathPartConf + "EndConnectionTree.png",
+                Data = sas.FreeEndConnectionSettings
+            };
+            TreeNodes.Add(fConnectionTabTreeView);
+
+
+            //T Connection
+            var tConnectionTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionTConnection"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\T\\", "TConnectionTree_Tab1")
+            {
+                Data = sas.TConnectionSettings
+            };
+            var connectionInnerTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionTConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(new List<ITreeViewTabProvider>() { tConnectionTab }), "TConnection")
+            {
+                ImageResourceName = TreeImagesBasePathPartConf + "TConnectionTree.png",
+                Data = sas.TConnectionSettings,
+                IsVisible = isVisibleTreeOrTab
+            };
+            TreeNodes.Add(connectionInnerTabTreeView);
+
+
+
+
+            // The tab edits CncNailingSettings, while its node's Data below is
+            // SheatingLayoutSettings.
+            var cncNailing = new CncNailingTab { DisplayName = Ac.Mui.Localization.GetString("globalCaptionPartCncNailing"), Data = sas.CncNailingSettings };
+            IEnumerable<ITreeViewTabProvider> cncNailingTab = new List<ITreeViewTabProvider>() { cncNailing };
+            var cncNailingTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionPartCncNailing"), new ObservableCollectionEx<ITreeViewTabProvider>(cncNailingTab), "SheathingCncNailing")
+            {
+                ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png",
+                Data = sas.SheatingLayoutSettings,
+                IsVisible = GLOBAL_SETTINGS.OPEN_ALL_TREE
+            };
+            TreeNodes.Add(cncNailingTabTreeView);
+
+        }
+
+        /// <summary>
+        /// Builds the sheathing configuration tree. Most groups have separate inner and outer
+        /// sheathing tabs, each bound to its own settings sub-object.
+        /// </summary>
+        private void InitTabsSheathingConfiguration(SheathingConfigurationVM sas, bool isVisibleTreeOrTab)
+        {
+            // Display attributes are initialised on each settings group before tabs bind to them.
+            // Only the V connection group is called with true.
+            sas.SheatingDimensionSettings.InitDisplayAttributes(false);
+            sas.LConnectionSettings.InitDisplayAttributes(false);
+            sas.VConnectionSettings.InitDisplayAttributes(true);
+            sas.TConnectionSettings.InitDisplayAttributes();
+            sas.FreeEndConnectionSettings.InitDisplayAttributes();
+            sas.SheatingLayoutSettings.InitDisplayAttributes();
+            sas.SheatingMarkSettings.InitDisplayAttributes();
+            sas.AdditionalOpeningOffsets.InitDisplayAttributes();
+
+            var sheatingDimensionsTab = new Tabs.SheatingDimensionsTabProvider() { Data = sas.SheatingDimensionSettings };
+            IEnumerable<ITreeViewTabProvider> sheatingDimensionsTabList = new List<ITreeViewTabProvider>() { sheatingDimensionsTab };
+            TreeViewNodeProvider sheatingDimensionsSelector = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheatingDimensions"), new ObservableCollectionEx<ITreeViewTabProvider>(sheatingDimensionsTabList), "SheatingDimensions") { ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingDimensionsTree.png", Data = sas.SheatingDimensionSettings };
+            TreeNodes.Add(sheatingDimensionsSelector);
+
+            var sheathingLayouInnertTab = new SheatingLayoutInnerTabProvider() { Data = sas.SheatingLayoutSettings.InnerSheathing};
+            var sheathingLayouOutertTab = new SheatingLayoutOuterTabProvider() { Data = sas.SheatingLayoutSettings.OuterSheathing };
+
+            // The division profile tabs share the InnerSheathing and OuterSheathing objects with
+            // the layout tabs. Edits in either node therefore change the same data.
+            var divisionProfileInnerTab = new DivisionProfileInnerTabProvider { Data = sas.SheatingLayoutSettings.InnerSheathing};
+            var divisionProfileOuterTab = new DivisionProfileOuterTabProvider() { Data = sas.SheatingLayoutSettings.OuterSheathing };
+
+            IEnumerable<ITreeViewTabProvider> tabs = new List<ITreeViewTabProvider>() { sheathingLayouInnertTab, sheathingLayouOutertTab };
+            var sheathingLayoutTab = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingLayout"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs), "SheathingLayout");
+            sheathingLayoutTab.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
+            sheathingLayoutTab.Data = sas.SheatingLayoutSettings;
+            TreeNodes.Add(sheathingLayoutTab);
+
+            IEnumerable<ITreeViewTabProvider> tabs1 = new List<ITreeViewTabProvider>() { divisionProfileInnerTab, divisionProfileOuterTab };
+            var sheathingLayoutTabTreeView1 = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionDivisionProfile"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs1), "DivisionProfile");
+            sheathingLayoutTabTreeView1.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
+            sheathingLayoutTabTreeView1.Data = sas.SheatingLayoutSettings;
+            TreeNodes.Add(sheathingLayoutTabTreeView1);
+
+            var sheathingMarkTabInner = new SheatingMarkInnerTabProvider() { Data = sas.SheatingMarkSettings.InnerSheathing};
+            var sheathingMarkTabOuter = new SheatingMarkOuterTabProvider() { Data = sas.SheatingMarkSettings.OuterSheathing };
+            IEnumerable<ITreeViewTabProvider> tabs2 = new List<ITreeViewTabProvider>() { sheathingMarkTabInner, sheathingMarkTabOuter };
+            var sheathingMarkTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingMark"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs2), "SheathingMark");
+            sheathingMarkTabTreeView.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
+            sheathingMarkTabTreeView.Data = sas.SheatingMarkSettings;
+            TreeNodes.Add(sheathingMarkTabTreeView);
+
+            var sheathingAdditionalOpeningInner = new AdditionalOpeningOffsetInnerTabProvider() { Data = sas.AdditionalOpeningOffsets.InnerSheathing };
+            var sheathingAdditionalOpeningOutter = new AdditionalOpeningOffsetOutterTabProvider() { Data = sas.AdditionalOpeningOffsets.OuterSheathing };
+            IEnumerable<ITreeViewTabProvider> openingTabs = new List<ITreeViewTabProvider>() { sheathingAdditionalOpeningInner, sheathingAdditionalOpeningOutter };
+            var additionalOpeningTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionOpening"), new ObservableCollectionEx<ITreeViewTabProvider>(openingTabs), "Opening");
+            additionalOpeningTabTreeView.ImageResourceName = TreeImagesBasePathSheathingConf + "OpeningTree.png";
+            additionalOpeningTabTreeView.Data = sas.AdditionalOpeningOffsets;
+            TreeNodes.Add(additionalOpeningTabTreeView);
+
+
+            var lConnectionOuterCornerInnerTab = new LOutterCornerInnerTabProvider { Data = sas.LConnectionSettings.OuterCornerInnerSheatingSettings };
+            var lConnectionOuterCornerOuterTab = new LOuterCornerOuterTabProvider { Data = sas.LConnectionSettings.OuterCornerOuterSheatingSettings };
+
+            var lConnectionInnerCornerOuterTab = new LInnerCornerOuterTabProvider { Data = sas.LConnectionSettings.InnerCornerOuterSheatingSettings };
+            var lConnectionInnerCornerInnerTab = new LInnerCornerInnerTabProvider { Data = sas.LConnectionSettings.InnerCornerInnerSheatingSettings };
+
+            // This T connection tab is created here but added later, as the only tab of the T
+            // connection node.
+            var connectionTab = new Tabs.ConnectionTabProvider { Data = sas.TConnectionSettings.Settings };
+
+            // The tab order is outer-corner inner, inner-corner inner, outer-corner outer, then
+            // inner-corner outer. This groups the tabs by sheathing side rather than by corner.
+            IEnumerable<ITreeViewTabProvider> lInnerOuterTabs = new List<ITreeViewTabProvider>() { lConnectionOuterCornerInnerTab, lConnectionInnerCornerInnerTab,
+                 lConnectionOuterCornerOuterTab, lConnectionInnerCornerOuterTab, };
+            var lConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionLConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(lInnerOuterTabs), "LOutterCornerInner")
+            {
+                ImageResourceName = TreeImagesBasePathSheathingConf + "LConnectionTree.png",
+                Data = sas.LConnectionSettings,
+                IsVisible = isVisibleTreeOrTab
+            };
+
+            TreeNodes.Add(lConnectionTabTreeView);
+
+            //V Connection
+            var vConnectionOuterCornerInnerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionOuterInnerSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Outer-Corner-Inner-Sheating\\", "LConnectionTree_Tab1") { Data = sas.VConnectionSettings.OuterCornerInnerSheatingSettings };
+            var vConnectionOuterCornerOuterTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionOuterOutterSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Outer-Corner-Outer-Sheating\\", "LConnectionTree_Tab3") { Data = sas.VConnectionSettings.OuterCornerOuterSheatingSettings };
+
+            var vConnectionInnerCornerOuterTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionInnerOuterSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Inner-Corner-Outer-Sheating\\", "LConnectionTree_Tab4") { Data = sas.VConnectionSettings.InnerCornerOuterSheatingSettings };
+            var vConnectionInnerCornerInnerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionInnerInnerSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Inner-Corner-Inner-Sheating\\", "LConnectionTree_Tab2") { Data = sas.VConnectionSettings.InnerCornerInnerSheatingSettings };
+
+            // Same side-grouped order as the L connection tabs. The image folders here come from
+            // Images\Tabs\V, not NonSheathingParts.
+            IEnumerable<ITreeViewTabProvider> vInnerOuterTabs = new List<ITreeViewTabProvider>() { vConnectionOuterCornerInnerTab, vConnectionInnerCornerInnerTab, vConnectionOuterCornerOuterTab, vConnectionInnerCornerOuterTab };
+            var vConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionVConnectionTree"), new ObservableCollectionEx<ITreeViewTabProvider>(vInnerOuterTabs), "LOutterCornerInner")
+            {
+                ImageResourceName = TreeImagesBasePathSheathingConf + "VConnectionTree.png",
+                Data = sas.VConnectionSettings,
+                IsVisible = isVisibleTreeOrTab
+            };
+            TreeNodes.Add(vConnectionTabTreeView);
+
+
+
+            var freeEndStartInner = new FreeStartEndInner { Data = sas.FreeEndConnectionSettings.StartEndConnectionInnerSheatingSettings };
+            // Only the two start/end tabs follow the host-based visibility. The free-end start and
+            // end tabs after them are always visible.
+            freeEndStartInner.IsVisible = isVisibleTreeOrTab;
+            var freeEndStartOuter = new FreeStartEndOuter { Data = sas.FreeEndConnectionSettings.StartEndConnectionOuterSheatingSettings };
+            freeEndStartOuter.IsVisible = isVisibleTreeOrTab;
+            var freeEndStartTab = new Tabs.FreeEndStartTabProvider() { Data = sas.FreeEndConnectionSettings.FreeEndConnectionSheatingSettings };
+            var freeEndEndTab = new FreeEndEndTabProvider { Data = sas.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings };
+            IEnumerable<ITreeViewTabProvider> fInnerOuterTabs = new List<ITreeViewTabProvider>() { freeEndStartInner, freeEndStartOuter, freeEndStartTab, freeEndEndTab };
+            var fConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionFreeEndConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(fInnerOuterTabs), "FConnection")
+            {
+                ImageResourceName = TreeImagesBasePathSheathingConf + "EndConnectionTree.png",
+                Data = sas.FreeEndConnectionSettings
+            };
+            TreeNodes.Add(fConnectionTabTreeView);
+
+
+            //T Connection
+
+            var connectionInnerTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionTConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(new List<ITreeViewTabProvider>() { connectionTab }), "TConnection")
+            {
+                ImageResourceName = TreeImagesBasePathSheathingConf + "TConnectionTree.png",
+                Data = sas.TConnectionSettings,
+                IsVisible = isVisibleTreeOrTab
+            };
+            TreeNodes.Add(connectionInnerTabTreeView);
+
+
+            var cncNailing = new CncNailingTab { Data = sas.CncNailingSettings };
+            IEnumerable<ITreeViewTabProvider> cncNailingTab = new List<ITreeViewTabProvider>() { cncNailing };
+            var cncNailingTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingCncNailing"), new ObservableCollectionEx<ITreeViewTabProvider>(cncNailingTab), "SheathingCncNailing")
+            {
+                ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png",
+                Data = sas.SheatingLayoutSettings,
+                IsVisible = GLOBAL_SETTINGS.OPEN_ALL_TREE
+            };
+            TreeNodes.Add(cncNailingTabTreeView);
+        }
+
+        /// <summary>
+        /// PropertyChanged handler, also called directly by InitTabs. It looks up a public
+        /// RefreshTabImages method on each tab by reflection, so tab classes need no shared
+        /// interface for it.
+        /// </summary>
+        public void SettingsChangeed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            try
+            {
+                // The loop variable's type forces a cast of every node to TreeViewNodeProvider. A
+                // node of another type throws, and the outer catch then ends the whole pass
+                // silently.
+                foreach (TreeViewNodeProvider node in TreeNodes)
+                {
+                    foreach (ITreeViewTabProvider tab in node.TabsProvider)
+                    {
+                        // The per-tab catch makes one failing tab skip only itself, not the
+                        // remaining tabs and nodes.
+                        try
+                        {
+                            // GetMethod by name alone throws if more than one public overload
+                            // named RefreshTabImages exists. The per-tab catch absorbs that.
+                            var method = tab.GetType().GetMethod("RefreshTabImages");
+                            if ((method != null))
+                            {
+                                if (method.GetType() == typeof(PartConfigurationVM) || method.GetType() == typeof(SheathingConfigurationVM))
+                                {
+                                    method.Invoke(tab, new object[] { SAS });
+                                }
+                            }
+                        }
+                        catch { }
+
+                    }
+
+                }
+
+            }
+            catch { }
+
+
+        }
+    }
+}
