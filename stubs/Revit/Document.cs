@@ -1,0 +1,25 @@
+// Stand-in for Revit's Autodesk.Revit.DB.Document: an in-memory model that keeps elements by ElementId.
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public class Document
+    {
+        private readonly Dictionary<ElementId, Element> _elements = new Dictionary<ElementId, Element>();
+        private int _nextId = 1;
+
+        internal IEnumerable<Element> Elements => _elements.Values;
+
+        internal ElementId Add(Element element)
+        {
+            ElementId id = new ElementId(_nextId++);
+            _elements.Add(id, element);
+            return id;
+        }
+
+        public Element GetElement(ElementId id)
+        {
+            return id != null && _elements.TryGetValue(id, out Element element) ? element : null;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for Revit's Autodesk.Revit.DB.FilteredElementCollector: filters a document's elements.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public class FilteredElementCollector
+    {
+        private IEnumerable<Element> _elements;
+
+        public FilteredElementCollector(Document document)
+        {
+            _elements = document.Elements;
+        }
+
+        /// <summary>
+        /// Keeps the elements whose class is exactly the given type.
+        /// </summary>
+        public FilteredElementCollector OfClass(Type type)
+        {
+            _elements = _elements.Where(e => e.GetType() == type);
+            return this;
+        }
+
+        public IList<Element> ToElements()
+        {
+            return _elements.ToList();
+        }
+    }
+}

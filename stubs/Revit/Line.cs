@@ -1,0 +1,15 @@
+// Stand-in for Revit's Autodesk.Revit.DB.Line: a straight bound curve.
+namespace Autodesk.Revit.DB
+{
+    public class Line : Curve
+    {
+        private Line(XYZ start, XYZ end) : base(start, end)
+        {
+        }
+
+        public static Line CreateBound(XYZ endpoint1, XYZ endpoint2)
+        {
+            return new Line(endpoint1, endpoint2);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+// Stand-in for Revit's Autodesk.Revit.DB.XYZ: a point or vector with real vector math.
+using System;
+using System.Globalization;
+
+namespace Autodesk.Revit.DB
+{
+    public class XYZ
+    {
+        public XYZ(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+
+        public bool IsAlmostEqualTo(XYZ source)
+        {
+            return IsAlmostEqualTo(source, 1e-9);
+        }
+
+        public bool IsAlmostEqualTo(XYZ source, double tolerance)
+        {
+            return Math.Abs(X - source.X) <= tolerance && Math.Abs(Y - source.Y) <= tolerance && Math.Abs(Z - source.Z) <= tolerance;
+        }
+
+        public override string ToString()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);
+        }
+    }
+}
