@@ -12,6 +12,8 @@ namespace Autodesk.Revit.DB
             _ends = new[] { start, end };
         }
 
+        public double Length => _ends[1].Subtract(_ends[0]).GetLength();
+
         public XYZ GetEndPoint(int index)
         {
             if (index < 0 || index > 1)

@@ -8,6 +8,15 @@ namespace Autodesk.Revit.DB
         private readonly Dictionary<ElementId, Element> _elements = new Dictionary<ElementId, Element>();
         private int _nextId = 1;
 
+        public Document()
+        {
+            Create = new Creation.Document(this);
+        }
+
+        public Creation.Document Create { get; }
+
+        public View ActiveView { get; set; }
+
         internal IEnumerable<Element> Elements => _elements.Values;
 
         internal ElementId Add(Element element)

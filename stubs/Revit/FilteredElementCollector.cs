@@ -23,6 +23,12 @@ namespace Autodesk.Revit.DB
             return this;
         }
 
+        public FilteredElementCollector OfCategoryId(ElementId categoryId)
+        {
+            _elements = _elements.Where(e => e.Category != null && e.Category.Id.Equals(categoryId));
+            return this;
+        }
+
         public IList<Element> ToElements()
         {
             return _elements.ToList();

@@ -7,6 +7,8 @@ namespace Autodesk.Revit.DB
         {
         }
 
+        public XYZ Direction => GetEndPoint(1).Subtract(GetEndPoint(0)).Normalize();
+
         public static Line CreateBound(XYZ endpoint1, XYZ endpoint2)
         {
             return new Line(endpoint1, endpoint2);

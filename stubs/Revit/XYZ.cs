@@ -17,6 +17,32 @@ namespace Autodesk.Revit.DB
         public double Y { get; }
         public double Z { get; }
 
+        public double GetLength()
+        {
+            return Math.Sqrt(X * X + Y * Y + Z * Z);
+        }
+
+        public XYZ Normalize()
+        {
+            double length = GetLength();
+            return new XYZ(X / length, Y / length, Z / length);
+        }
+
+        public XYZ Subtract(XYZ source)
+        {
+            return new XYZ(X - source.X, Y - source.Y, Z - source.Z);
+        }
+
+        public XYZ CrossProduct(XYZ source)
+        {
+            return new XYZ(Y * source.Z - Z * source.Y, Z * source.X - X * source.Z, X * source.Y - Y * source.X);
+        }
+
+        public bool IsZeroLength()
+        {
+            return GetLength() <= 1e-9;
+        }
+
         public bool IsAlmostEqualTo(XYZ source)
         {
             return IsAlmostEqualTo(source, 1e-9);

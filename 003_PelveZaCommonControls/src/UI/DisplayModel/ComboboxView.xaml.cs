@@ -1,4 +1,3 @@
-using PelveZa.CommonControls.UI.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,8 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using PelveZa.Common.Handler.Events.ProjectEvents;
-using PelveZa.CommonControls.UI.ViewModel;
-using PelveZa.Repository.Repository.Plugins;
 
 namespace PelveZa.CommonControls.UI.View
 {

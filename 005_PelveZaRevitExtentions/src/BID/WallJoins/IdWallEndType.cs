@@ -10,7 +10,7 @@ namespace PelveZa.Revit.Extentions.BID.WallJoins
         /// from it.
         /// </summary>
         public int IdInt;
-        public WallUtils.WallEndType EndType;
+        public WallUtilities.WallEndType EndType;
 
         /// <summary>
         /// Leaves IdInt at zero and EndType at its default value until the fields are assigned.
@@ -19,7 +19,7 @@ namespace PelveZa.Revit.Extentions.BID.WallJoins
         {
         }
 
-        public IdWallEndType(ElementId id, WallUtils.WallEndType endType)
+        public IdWallEndType(ElementId id, WallUtilities.WallEndType endType)
         {
             IdInt = id.IntegerValue;
             EndType = endType;

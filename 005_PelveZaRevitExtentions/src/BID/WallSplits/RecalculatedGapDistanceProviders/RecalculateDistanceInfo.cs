@@ -11,7 +11,7 @@ namespace PelveZa.Revit.Extentions.BID.WallSplits.RecalculatedGapDistanceProvide
 
         public Wall W { get; set; }
 
-        public WallSplitPersitInformation WallSplitInfo { get; set; }
+        public WallSplitPersitInfo WallSplitInfo { get; set; }
 
         public Wall WallJoining { get; set; }
     }

@@ -3,17 +3,12 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using PelveZa.CollectionExtensions;
 using PelveZa.Common;
 using PelveZa.ElementExtentions;
 using PelveZa.GeometryAnalyzer;
-using PelveZa.Revit.FramingDimensioning.BusinessLogic.Measure.BeamGeometryAnalyze;
 using PelveZa.Revit.FramingDimensioning.BusinessLogic.Measure.Dimensions;
 using PelveZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
-using PelveZa.Revit.FramingDimensioning.BusinessLogic.Selection;
 using PelveZa.Revit.FramingDimensioning.DataAccess.Repositories;
-using PelveZa.Revit.WPFStyles;
-using PelveZa.Repository;
 
 #endregion
 

@@ -1,5 +1,4 @@
 using PelveZa.Common.Model;
-using PelveZa.Common.Collections.Extentions;
 using PelveZa.Revit.FramingDimensioning.Common.Model.DTOs.DisplayModels;
 
 namespace PelveZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule

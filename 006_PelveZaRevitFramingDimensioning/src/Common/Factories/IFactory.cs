@@ -1,0 +1,7 @@
+namespace PelveZa.Revit.FramingDimensioning.Common.Factories
+{
+    public interface IFactory<TResult, TParameter>
+    {
+        TResult Create(TParameter parameter);
+    }
+}
