@@ -4,6 +4,11 @@ namespace PelveZa.Geometry
 {
     public static class LineUtils
     {
+        public static Line NewLineUnbound(XYZ origin, XYZ direction)
+        {
+            return Line.CreateUnbound(origin, direction);
+        }
+
         /// <summary>
         /// Lines are equal when their start points and their end points match, in that order.
         /// </summary>

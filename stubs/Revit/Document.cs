@@ -17,6 +17,8 @@ namespace Autodesk.Revit.DB
 
         public View ActiveView { get; set; }
 
+        public bool IsModifiable { get; internal set; }
+
         internal IEnumerable<Element> Elements => _elements.Values;
 
         internal ElementId Add(Element element)
@@ -24,6 +26,23 @@ namespace Autodesk.Revit.DB
             ElementId id = new ElementId(_nextId++);
             _elements.Add(id, element);
             return id;
+        }
+
+        private readonly System.Guid _guid = System.Guid.NewGuid();
+
+        internal string UniqueIdOf(ElementId id)
+        {
+            return _guid + "-" + id.IntegerValue.ToString("x8");
+        }
+
+        public Element GetElement(string uniqueId)
+        {
+            foreach (Element element in _elements.Values)
+            {
+                if (element.UniqueId == uniqueId)
+                    return element;
+            }
+            return null;
         }
 
         public Element GetElement(ElementId id)

@@ -16,6 +16,8 @@ namespace Autodesk.Revit.DB
 
         public ElementId Id { get; }
 
+        public string UniqueId => Document.UniqueIdOf(Id);
+
         public string Name { get; set; } = "";
 
         public Category Category { get; set; }

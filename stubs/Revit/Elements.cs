@@ -53,3 +53,31 @@ namespace Autodesk.Revit.DB.Mechanical
         }
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    public class Level : Element
+    {
+        public Level(Document document, double elevation) : base(document)
+        {
+            Elevation = elevation;
+        }
+
+        public double Elevation { get; }
+    }
+
+    public class ElementType : Element
+    {
+        public ElementType(Document document) : base(document)
+        {
+        }
+    }
+
+    public class CurveArray : System.Collections.Generic.List<Curve>
+    {
+        public void Append(Curve curve)
+        {
+            Add(curve);
+        }
+    }
+}

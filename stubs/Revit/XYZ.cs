@@ -17,6 +17,24 @@ namespace Autodesk.Revit.DB
         public double Y { get; }
         public double Z { get; }
 
+        public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+
+        public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+
+        public static XYZ operator *(XYZ a, double value) => new XYZ(a.X * value, a.Y * value, a.Z * value);
+
+        public static XYZ operator /(XYZ a, double value) => new XYZ(a.X / value, a.Y / value, a.Z / value);
+
+        public double DotProduct(XYZ source)
+        {
+            return X * source.X + Y * source.Y + Z * source.Z;
+        }
+
+        public XYZ Negate()
+        {
+            return new XYZ(-X, -Y, -Z);
+        }
+
         public double GetLength()
         {
             return Math.Sqrt(X * X + Y * Y + Z * Z);

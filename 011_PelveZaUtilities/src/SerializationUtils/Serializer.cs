@@ -16,6 +16,25 @@ namespace PelveZa.Utilities.SerializationUtils
             }
         }
 
+        public static string SerializeXmlToString(object oSerializationObject)
+        {
+            XmlSerializer serializer = new XmlSerializer(oSerializationObject.GetType());
+            using (StringWriter writer = new StringWriter())
+            {
+                serializer.Serialize(writer, oSerializationObject);
+                return writer.ToString();
+            }
+        }
+
+        public static object DeserializeXmlFromString(Type oSerializationClass, string xml)
+        {
+            XmlSerializer serializer = new XmlSerializer(oSerializationClass);
+            using (StringReader reader = new StringReader(xml))
+            {
+                return serializer.Deserialize(reader);
+            }
+        }
+
         /// <summary>
         /// Reads an object of the given type from the file. With catchExceptions a failed read gives
         /// null; with useCanDeserializeToCheck a file that does not hold that type gives null.

@@ -1,22 +1,10 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
-using PelveZa.Revit.ElementExtensions.FaceUtils;
-using PelveZa.Revit.ElementExtensions.ElementUtils;
-using Autodesk.Revit.UI;
-using Autodesk.Revit.DB.Architecture;
-using PelveZa.Revit.FramingExtensions.Utils;
 
-using PelveZa.CollectionExtensions;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.Opening;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses;
 using PelveZa.Revit.FramingExtensions4D.Classes.Framing.FramingServices;
-using PelveZa.Revit.FramingExtensions.FramingObjects.FramingObjectPropInfo;
 using PelveZa.Revit.FramingExtensions4D.Classes.Intersect;
 using PelveZa.Revit.FramingExtensions4D.Classes.Framing.FramingServices.Managers;
-using PelveZa.Revit.ElementExtensions.ElementRepositories.DummyTypeAndInstance;
-using PelveZa.Revit.ElementExtensions.ElementRepositories;
-using PelveZa.Revit.ElementExtensions.ElementUpdateTracker;
-using PelveZa.Revit.ElementExtensions.ElementExceptions;
 using PelveZa.Revit.FramingExtensions4D.Classes.Framing.Update.Openings.Trimmer;
 
 namespace PelveZa.Revit.FramingExtensions4D.Classes.Framing.Update.Openings.Trimmer

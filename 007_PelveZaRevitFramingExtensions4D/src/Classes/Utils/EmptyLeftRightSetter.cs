@@ -1,0 +1,18 @@
+using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.Profile;
+
+namespace PelveZa.Revit.FramingExtensions4D.Classes.Utils
+{
+    /// <summary>
+    /// Leaves the segments of perpendicular joins as they are.
+    /// </summary>
+    public class EmptyLeftRightSetter : ILeftRightSetter
+    {
+        public void CurrentIsPerpendicularSetNext<T>(T current, T next) where T : ProfileSegment
+        {
+        }
+
+        public void NextIsPerpendicularSetCurrent<T>(T current, T next) where T : ProfileSegment
+        {
+        }
+    }
+}
