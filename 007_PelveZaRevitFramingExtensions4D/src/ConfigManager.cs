@@ -2,18 +2,13 @@ using System.IO;
 using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 using PelveZa.Revit.FramingExtensions4D.Forms;
-using PelveZa.Revit.FramingExtensions4D.Enumerators;
 using PelveZa.Revit.FramingExtensions4D.Classes.WorkShop.Managers;
-using PelveZa.Revit.FramingExtensions4D.Classes.BaseConstructor;
 using PelveZa.Utilities;
+using AppDomainUtils = PelveZa.Utilities.AppDomainUtils;
 using System.Security.Cryptography;
 using System.Windows.Controls;
-using PelveZa.Utilities.ProgressAndLogger;
-using PelveZa.Revit.FramingExtensions4D.Classes.WorkShop.Managers.AdvancedErrorAnalitics;
 using static System.Net.Mime.MediaTypeNames;
 using PelveZa.Revit.FramingExtensions4D.Classes.WorkShop.Managers.xx;
-using PelveZa.CollectionExtensions;
-using PelveZa.GlobalConstants;
 namespace PelveZa.Revit.FramingExtensions4D
 {
     namespace Classes.WorkShop.Managers.xx

@@ -22,6 +22,11 @@ namespace PelveZa.Revit.FramingExtensions4D
         public static FRAME_HOST_TYPE_ENUM FRAME_HOST_TYPE = FRAME_HOST_TYPE_ENUM.WALL;
 
         /// <summary>
+        /// The dynamic update settings of the running smart assemblies; null until they run.
+        /// </summary>
+        public static SmartAssembliesDynamicSettings SMART_ASSEMBLIES_DYNAMIC_SETTINGS;
+
+        /// <summary>
         /// The built-in category ids of the hosts the tool frames; with includeAssemblies, the
         /// assemblies a framed host is kept in too.
         /// </summary>

@@ -40,6 +40,11 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.DataClasses
             Host.LookupParameter(ParameterName).Set(Serializer.SerializeXmlToString(CommonWallFrameInfo));
         }
 
+        public DefaultConfig.Config.ConfigurationType GetConfigurationType()
+        {
+            return CommonWallFrameInfo.ConfigurationType;
+        }
+
         /// <summary>
         /// The bracing group that holds the beam, or null when none does.
         /// </summary>

@@ -6,7 +6,6 @@ using PelveZa.Common.Filtering.Model;
 using PelveZa.Common.UI;
 using PelveZa.ElementExtentions;
 using PelveZa.Revit.FramingExtensions4D.Controls.FilterControls;
-using PelveZa.Repository.Configuration;
 using Autodesk.Revit.DB;
 
 namespace PelveZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig

@@ -1,6 +1,6 @@
 using PelveZa.CommonControls.Filtering.Implementations.Persistance;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.AdditionalElement;
-using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using static PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using PelveZa.Revit.FramingExtensions4D.Classes.Mark;
 using Autodesk.Revit.DB;

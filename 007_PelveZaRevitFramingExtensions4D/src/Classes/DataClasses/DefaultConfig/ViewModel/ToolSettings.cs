@@ -14,5 +14,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
         public double MinimumLegthOfTimberSplit { get; set; } = 300 * MmToFeet;
 
         public double? MaximumLengthOfTimberForTopCoverBottomPad { get; set; } = 4800 * MmToFeet;
+
+        public bool EnableFormulasForWoodElements { get; set; }
     }
 }
