@@ -9,6 +9,16 @@ namespace PelveZa.Revit.FramingExtensions4D
     public static class GLOBAL_SETTINGS
     {
         /// <summary>
+        /// Shows every node and tab of the settings trees, whatever the host.
+        /// </summary>
+        public static bool OPEN_ALL_TREE;
+
+        /// <summary>
+        /// The document the settings views work on.
+        /// </summary>
+        public static Document DocumentStatic;
+
+        /// <summary>
         /// The beam types of the document, read once for a job.
         /// </summary>
         public static List<ElementType> GlobalBeamsCache;

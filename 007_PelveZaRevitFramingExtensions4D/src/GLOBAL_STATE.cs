@@ -1,17 +1,22 @@
 using System.Collections.Generic;
+using Autodesk.Revit.DB.Structure;
+using PelveZa.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace PelveZa.Revit.FramingExtensions4D
 {
     /// <summary>
-    /// The running tool's state: which kind of host it frames.
+    /// The running tool's state: which kind of host it frames, and of which material.
     /// </summary>
     public static class GLOBAL_STATE
     {
-        public enum FRAME_HOST_TYPE_ENUM
+        /// <summary>
+        /// The host kinds under the names the settings views use.
+        /// </summary>
+        public static class FRAME_HOST_TYPE_ENUM
         {
-            WALL,
-            FLOOR,
-            ROOF
+            public const FrameHostType WALL = FrameHostType.WallFrame;
+            public const FrameHostType FLOOR = FrameHostType.FloorFrame;
+            public const FrameHostType ROOF = FrameHostType.RoofFrame;
         }
 
         private const int OST_Walls = -2000011;
@@ -19,7 +24,14 @@ namespace PelveZa.Revit.FramingExtensions4D
         private const int OST_Roofs = -2000035;
         private const int OST_Assemblies = -2000267;
 
-        public static FRAME_HOST_TYPE_ENUM FRAME_HOST_TYPE = FRAME_HOST_TYPE_ENUM.WALL;
+        public static FrameHostType FRAME_HOST_TYPE = FRAME_HOST_TYPE_ENUM.WALL;
+
+        public static StructuralMaterialType TOOL_MATERIAL = StructuralMaterialType.Wood;
+
+        public static bool IsSteelTool()
+        {
+            return TOOL_MATERIAL == StructuralMaterialType.Steel;
+        }
 
         /// <summary>
         /// The dynamic update settings of the running smart assemblies; null until they run.

@@ -11,6 +11,16 @@ namespace PelveZa.Utilities
             return Math.Abs(a - b) <= Tolerance;
         }
 
+        public static bool IsMoreAndNotEqual(double a, double b)
+        {
+            return a > b && !IsDoublesEqual(a, b);
+        }
+
+        public static bool IsLessOrEqual(double a, double b)
+        {
+            return a < b || IsDoublesEqual(a, b);
+        }
+
         public static bool IsMoreOrEqual(double a, double b)
         {
             return a > b || IsDoublesEqual(a, b);

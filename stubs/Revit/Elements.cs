@@ -81,3 +81,13 @@ namespace Autodesk.Revit.DB
         }
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    public class FamilySymbol : ElementType
+    {
+        public FamilySymbol(Document document) : base(document)
+        {
+        }
+    }
+}

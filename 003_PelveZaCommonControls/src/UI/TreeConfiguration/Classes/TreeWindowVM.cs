@@ -1,9 +1,12 @@
+using System.Collections.ObjectModel;
+
 namespace PelveZa.CommonControls.UI.TreeConfiguration.Classes
 {
     /// <summary>
-    /// The view-model of a settings tree window.
+    /// The view-model of a settings tree window: its nodes, in order.
     /// </summary>
     public class TreeWindowVM
     {
+        public ObservableCollection<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollection<TreeViewNodeProvider>();
     }
 }

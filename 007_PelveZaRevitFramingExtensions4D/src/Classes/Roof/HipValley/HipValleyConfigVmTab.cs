@@ -1,6 +1,4 @@
-using Ac.Mui.Collections;
 
-using PelveZa.Revit.FramingExtensions4D.Classes.Model;
 using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 

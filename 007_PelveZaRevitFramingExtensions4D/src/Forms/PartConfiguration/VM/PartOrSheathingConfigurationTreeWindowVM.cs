@@ -12,9 +12,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
     using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
     using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
     using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared;
-    using Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V;
     using Revit.WPFStyles.ObservableCollections;
-    using Ac.Revit.FramingIntegration;
 
     using Ac.Mui;
     using PelveZa.Utilities.ErrorLogUtils;
@@ -471,7 +469,10 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                             var method = tab.GetType().GetMethod("RefreshTabImages");
                             if ((method != null))
                             {
-                                if (method.GetType() == typeof(PartConfigurationVM) || method.GetType() == typeof(SheathingConfigurationVM))
+                                // Invoked only when its one parameter takes the configuration's
+                                // type, so tabs written for the other configuration are skipped.
+                                var parameters = method.GetParameters();
+                                if (parameters.Length == 1 && parameters[0].ParameterType.IsInstanceOfType(SAS))
                                 {
                                     method.Invoke(tab, new object[] { SAS });
                                 }

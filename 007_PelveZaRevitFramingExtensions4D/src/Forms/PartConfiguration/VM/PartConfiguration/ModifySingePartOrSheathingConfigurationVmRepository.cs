@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using PelveZa.Repository.Repositories.Implementations;
-using static PelveZa.Revit.FramingExtensions4D.Classes.Utils.GlobalSettings;
 using PelveZa.Repository.Configuration;
 using PelveZa.Repository.Common;
 using PelveZa.Utilities;
@@ -129,12 +128,12 @@ public class ModifySingePartOrSheathingConfigurationVmRepository<T> : GenericRep
         T item = default;
         if(typeof(T) == typeof(SheathingConfigurationVM))
         {
-            item = psc.SheathingConfiguration;
+            item = psc.SheathingConfiguration as T;
             _pathToConfigs = GLOBAL_PARAMETERS.GetSplitSheathingPartsConfigPath();
         }
         if(typeof(T) == typeof(PartConfigurationVM))
         {
-            item = psc.PanelingConfiguration;
+            item = psc.PanelingConfiguration as T;
             _pathToConfigs = GLOBAL_PARAMETERS.GetSplitPartsConfigPath();
         }
         

@@ -4,7 +4,6 @@ using PelveZa.Revit.WPFStyles.Base;
 using WindowsInput.Native;
 using WindowsInput;
 using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.Model;
-using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Converters;
 using PelveZa.Utilities;
 using System.Xml.Serialization;
 using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;

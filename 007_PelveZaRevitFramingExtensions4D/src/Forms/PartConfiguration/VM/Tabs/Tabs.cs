@@ -68,7 +68,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             if (this.BaseImagePath.Contains("NonSheathingParts"))
             {
                 defaultBase = "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images";
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.stWood)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
@@ -91,7 +91,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             } 
             else
             {
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.stWood)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {

@@ -1,5 +1,4 @@
 using PelveZa.Revit.FramingExtensions4D.Classes.Utils;
-using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Converters;
 using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.Model;
 using PelveZa.Utilities;
 using System.Text;
