@@ -33,6 +33,32 @@ namespace PelveZa.Revit.FramingExtensions4D
             return TOOL_MATERIAL == StructuralMaterialType.Steel;
         }
 
+        public static bool IsConcreteTool()
+        {
+            return TOOL_MATERIAL == StructuralMaterialType.Concrete;
+        }
+
+        public static bool IsRoof()
+        {
+            return FRAME_HOST_TYPE == FRAME_HOST_TYPE_ENUM.ROOF;
+        }
+
+        /// <summary>
+        /// The localized name of the host kind: wall, floor or roof.
+        /// </summary>
+        public static string GetFrameHostString()
+        {
+            switch (FRAME_HOST_TYPE)
+            {
+                case FrameHostType.FloorFrame:
+                    return FramingLocalizationUtils.GetString("globalCaptionFloor", "Floor");
+                case FrameHostType.RoofFrame:
+                    return FramingLocalizationUtils.GetString("globalCaptionRoof", "Roof");
+                default:
+                    return FramingLocalizationUtils.GetString("globalCaptionWall", "Wall");
+            }
+        }
+
         /// <summary>
         /// The dynamic update settings of the running smart assemblies; null until they run.
         /// </summary>

@@ -15,6 +15,8 @@ namespace Autodesk.Revit.DB
 
         public Creation.Document Create { get; }
 
+        public Settings Settings { get; } = new Settings();
+
         public View ActiveView { get; set; }
 
         public bool IsModifiable { get; internal set; }

@@ -8,6 +8,12 @@ namespace Autodesk.Revit.DB
             IntegerValue = id;
         }
 
+        public ElementId(BuiltInCategory category) : this((int)category)
+        {
+        }
+
+        public static ElementId InvalidElementId { get; } = new ElementId(-1);
+
         public int IntegerValue { get; }
 
         public override bool Equals(object obj)

@@ -1,8 +1,7 @@
-using PelveZa.Elements.CompoundStructure;
 using PelveZa.Revit.FramingExtensions4D.Classes;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
-using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using static PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;

@@ -12,6 +12,11 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.RP
         public string Value { get; set; }
 
         /// <summary>
+        /// The value when it is no text, such as a list of further settings entries.
+        /// </summary>
+        public object ValueObject { get; set; }
+
+        /// <summary>
         /// The value read as a number, or valueIfError when it is none.
         /// </summary>
         public double GetValueDoubleFromDoubleForValidation(Document doc, double valueIfError)

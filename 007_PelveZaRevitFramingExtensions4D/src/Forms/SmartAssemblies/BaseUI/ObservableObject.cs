@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 
 namespace PelveZa.Revit.FramingExtensions4D.Forms.SmartAssemblies.BaseUI
 {
@@ -12,6 +13,15 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.SmartAssemblies.BaseUI
         protected void OnPropertyChanged(string propertyName)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Sets the field and tells the bindings of the calling property.
+        /// </summary>
+        protected void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            field = value;
+            OnPropertyChanged(propertyName);
         }
     }
 }

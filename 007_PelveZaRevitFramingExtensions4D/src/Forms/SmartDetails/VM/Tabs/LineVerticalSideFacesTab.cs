@@ -3,21 +3,10 @@ using System.Windows;
 using System.Windows.Media;
 using Ac.Mui;
 using PelveZa.Geometry;
-using PelveZa.Revit.FramingExtensions4D.Forms.SmartDetails.Views.Tabs;
-using static PelveZa.Geometry.Utils;
-using PelveZa.Revit.FramingExtensions4D.Forms.SmartDetails.Views.Tabs.PictureBoxes;
-using PelveZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.PictureBoxes;
 using System.Runtime.InteropServices;
 using System.Windows.Interop;
 using System.Windows.Controls;
-using PelveZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.UC2DElemTreeView;
-using PelveZa.Revit.FramingExtensions4D.Forms.SmartDetails.Resources.Images.Tabs;
-using GongSolutions.Wpf.DragDrop;
-using Ac.Mui.Utilities;
-using PelveZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Helpers;
-using Autodesk.Revit.Exceptions;
-using PelveZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.PdfBuilder;
-using Ac.Mui.Utilities.PdfViewer;
+using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using System.Windows.Media.Effects;
 
 namespace PelveZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

@@ -1,6 +1,6 @@
 using Ac.Mui;
 using PelveZa.Repository;
-using PelveZa.Revit.FramingExtensions4D.Models;
+using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 using PelveZa.CommonControls.Filtering.Implementations.Persistance;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.AdditionalElement;
 using PelveZa.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model;
-using PelveZa.Revit.FramingExtensions4D.Forms.SmartAssemblies.BaseUI;
 using Prism.Events;
 
 namespace PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings
@@ -11,7 +10,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
     /// The view-model of a nogging block: the block, its stud type, the kind of nogging and the
     /// horizontal settings it is edited with.
     /// </summary>
-    public class NoggingBlockVm : ObservableObject
+    public class NoggingBlockVm : RuleParameterExtendedProviderBase
     {
         public NoggingBlockVm(CustomConnectionBase block, bool extendEndsEnabled, StudType studType, Config.ConfigurationType configurationType,
             bool isAdvancedUser, TypesFilter typesFilter, Document doc, TypeOfNogging userNoggingType, IEventAggregator eventAggregator,
@@ -20,6 +19,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
             Block = block;
             ExtendEndsEnabled = extendEndsEnabled;
             StudType = studType;
+            StudsType = studType;
             ConfigurationType = configurationType;
             IsAdvancedUser = isAdvancedUser;
             TypesFilter = typesFilter;
@@ -41,5 +41,18 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
         public IEventAggregator EventAggregator { get; }
         public HorAdditionalElementVM HorSettings { get; }
         public AdditionalElementCreateData SingleAdditionalElementsConfig { get; }
+
+        /// <summary>
+        /// The block's place among the frame's nogging blocks, counted from 0.
+        /// </summary>
+        public int Index { get; set; }
+
+        /// <summary>
+        /// " " and the block's number from 1: index 0 gives " 1".
+        /// </summary>
+        public string GetIndexString()
+        {
+            return " " + (Index + 1);
+        }
     }
 }

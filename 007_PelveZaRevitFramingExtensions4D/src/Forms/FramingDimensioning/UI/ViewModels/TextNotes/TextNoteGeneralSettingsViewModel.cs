@@ -1,5 +1,5 @@
 using PelveZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ModelWrappers.TextNote;
-using PelveZa.WorkshopDrawings.TextNote;
+using static PelveZa.WorkshopDrawings.TextNote;
 
 namespace PelveZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.TextNotes
 {
