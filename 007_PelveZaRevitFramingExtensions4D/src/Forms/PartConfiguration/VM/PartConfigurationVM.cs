@@ -1,29 +1,13 @@
-using PelveZa.Repository.Configuration;
 using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SheetingDimensions;
-using PelveZa.Utilities.SerializationUtils;
 
 namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {
     /// <summary>
     /// A part (paneling) configuration: the settings groups of its tree.
     /// </summary>
-    public class PartConfigurationVM : UiGroupCaption, IXmlConfiguration, IXmlConfigurationWithPersistance<PartConfigurationVM>
+    public class PartConfigurationVM : PartOrSheathingConfigurationVMBase<PartConfigurationVM>
     {
-        private string _configurationName;
-
-        public string GUID { get; set; } = System.Guid.NewGuid().ToString();
-
-        public string ConfigurationName
-        {
-            get => _configurationName;
-            set
-            {
-                _configurationName = value;
-                OnPropertyChanged(nameof(ConfigurationName));
-            }
-        }
-
         public SheatingDimensions SheatingDimensionSettings { get; set; } = new SheatingDimensions();
         public UiGroupCaption SheatingLayoutSettings { get; set; } = new UiGroupCaption();
         public PartSplitSettings SplitSettings { get; set; } = new PartSplitSettings();
@@ -44,22 +28,6 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             VConnectionSettings.InnerCorner.InitDisplayAttributes(true);
             TConnectionSettings.InitDisplayAttributes(false);
             FreeEndConnectionSettings.InitDisplayAttributes();
-        }
-
-        public PartConfigurationVM Copy()
-        {
-            return (PartConfigurationVM)Serializer.DeserializeXmlFromString(typeof(PartConfigurationVM), Serializer.SerializeXmlToString(this));
-        }
-
-        /// <summary>
-        /// Saves to the file; an empty path marks a configuration kept in memory only.
-        /// </summary>
-        public void Persist(string path)
-        {
-            if (!string.IsNullOrEmpty(path))
-            {
-                Serializer.SerializeXml(this, path);
-            }
         }
     }
 }

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using PelveZa.Repository.Common;
-using PelveZa.Repository.Configuration;
 using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SheetingDimensions;
-using PelveZa.Utilities.SerializationUtils;
 
 namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {
@@ -12,22 +10,8 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
     /// A sheathing configuration: the settings groups of its tree, most kept apart for the inner
     /// and the outer sheathing.
     /// </summary>
-    public class SheathingConfigurationVM : UiGroupCaption, IXmlConfiguration, IXmlConfigurationWithPersistance<SheathingConfigurationVM>
+    public class SheathingConfigurationVM : PartOrSheathingConfigurationVMBase<SheathingConfigurationVM>
     {
-        private string _configurationName;
-
-        public string GUID { get; set; } = System.Guid.NewGuid().ToString();
-
-        public string ConfigurationName
-        {
-            get => _configurationName;
-            set
-            {
-                _configurationName = value;
-                OnPropertyChanged(nameof(ConfigurationName));
-            }
-        }
-
         public SheatingDimensions SheatingDimensionSettings { get; set; } = new SheatingDimensions();
         public InnerOuterSheathingSettings SheatingLayoutSettings { get; set; } = new InnerOuterSheathingSettings();
         public InnerOuterSheathingSettings SheatingMarkSettings { get; set; } = new InnerOuterSheathingSettings();
@@ -44,21 +28,5 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         /// </summary>
         [XmlIgnore]
         public List<SerializedType> AvailableDivisionProfiles { get; set; } = new List<SerializedType>();
-
-        public SheathingConfigurationVM Copy()
-        {
-            return (SheathingConfigurationVM)Serializer.DeserializeXmlFromString(typeof(SheathingConfigurationVM), Serializer.SerializeXmlToString(this));
-        }
-
-        /// <summary>
-        /// Saves to the file; an empty path marks a configuration kept in memory only.
-        /// </summary>
-        public void Persist(string path)
-        {
-            if (!string.IsNullOrEmpty(path))
-            {
-                Serializer.SerializeXml(this, path);
-            }
-        }
     }
 }

@@ -27,13 +27,11 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.Framing.Update.Openings
 
         private readonly UpdaterId _updaterId = new UpdaterId(AddInId, Guid.NewGuid());
         private readonly WallFramingManager _frameManager;
-        private readonly IProfileIntersectionProvider _intersectManager;
 
         protected OpeningUpdater(WallFramingManager frameManager, FrameOpening opening, IProfileIntersectionProvider intersectManager)
         {
             _frameManager = frameManager;
             Opening = opening;
-            _intersectManager = intersectManager;
         }
 
         public FrameOpening Opening { get; }
