@@ -14,7 +14,7 @@ namespace PelveZa.Tests
     {
         public void Dispose()
         {
-            foreach (var key in new[] { "ApplicationData_ProductD14", "ApplicationData_SubProductD14", "PelreLiaRevitBidExtentionsD14.LibraryPath", ConfigAppDomain.DesiredLanguageDomainKey })
+            foreach (var key in new[] { "ApplicationData_ProductD14", "ApplicationData_SubProductD14", "PelreLiaRevitBidExtentionsD14.LibraryPath", "PelreLiaRevitBidExtentionsD14.ComponentName", ConfigAppDomain.DesiredLanguageDomainKey })
                 AppDomain.CurrentDomain.SetData(key, null);
             GLOBAL_STATE.SMART_ASSEMBLIES_DYNAMIC_SETTINGS = null;
         }
@@ -24,6 +24,7 @@ namespace PelveZa.Tests
         {
             ConfigAppDomain.SetDesiredLanguage("de");
             ConfigAppDomain.SetComponentLibaryPath("/library");
+            ConfigAppDomain.SetComponentName("Framing");
             var host = new UIControlledApplication();
             var application = new FramingExtensionsApplication();
 
@@ -32,7 +33,7 @@ namespace PelveZa.Tests
             Assert.Equal("de", ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsD14.LocalizationLanguage", ""));
             Assert.Equal("PelveZa", ConfigAppDomain.GetValue("ApplicationData_ProductD14", ""));
             Assert.Equal("FramingExtensions4D", ConfigAppDomain.GetValue("ApplicationData_SubProductD14", ""));
-            Assert.Equal("/library", host.ControlledApplication.GetLibraryPaths()["T4B tools4revit"]);
+            Assert.Equal("/library", host.ControlledApplication.GetLibraryPaths()["T4B Framing"]);
             Assert.NotNull(GLOBAL_STATE.SMART_ASSEMBLIES_DYNAMIC_SETTINGS);
             Assert.Equal(Result.Succeeded, application.OnShutdown(host));
 
