@@ -38,11 +38,6 @@ namespace Prism.Events
             _subscribers.Add(action);
         }
 
-        public void Unsubscribe(Action action)
-        {
-            _subscribers.Remove(action);
-        }
-
         public void Publish()
         {
             foreach (Action subscriber in _subscribers.ToArray())

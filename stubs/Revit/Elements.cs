@@ -58,12 +58,9 @@ namespace Autodesk.Revit.DB
 {
     public class Level : Element
     {
-        public Level(Document document, double elevation) : base(document)
+        public Level(Document document) : base(document)
         {
-            Elevation = elevation;
         }
-
-        public double Elevation { get; }
     }
 
     public class ElementType : Element
