@@ -5,11 +5,13 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using PelveZa.Revit.Extentions.Common.Controls.Modify2MenuCommands.OrientationForm;
 using PelveZa.Revit.FramingExtensions4D;
+using PelveZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using PelveZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
 using PelveZa.Revit.FramingExtensions4D.Classes.Utils;
+using PelveZa.Revit.FramingExtensions4D.Controls.FilterControls;
 using PelveZa.Revit.FramingExtensions4D.Forms;
 using PelveZa.Revit.FramingExtensions4D.Forms.FramingMissingTypes;
 using PelveZa.Revit.FramingExtensions4D.Forms.MarkupExtensions;
@@ -184,6 +186,30 @@ namespace PelveZa.Tests
             concreteSplit.RefreshTabImages(settings);
             Assert.NotEqual(before[0], steelRules.TabInnerImage);
             Assert.NotEqual(before[1], concreteSplit.TabInnerImage);
+        }
+    }
+
+    public class AdvancedConfigTreeTests
+    {
+        [Fact]
+        public void AdvancedTree_OneNodeWithOneTabForEachFilter()
+        {
+            var filters = Enumerable.Range(0, 5).Select(i => new FilteringBy3ViewModel<Element, Parameter, object>()).ToArray();
+            var vm = new AdvancedConfigTreeWindowVM
+            {
+                SidingNailersFilteringVm = filters[0],
+                ExteriorSheatingNailersFilteringVm = filters[1],
+                InteriorSheatingNailersFilteringVm = filters[2],
+                ExteriorSheatingFilteringVm = filters[3],
+                InteriorSheatingFilteringVm = filters[4],
+                Visibility = new AdvancedExportSettingsVisibility()
+            };
+            vm.InitTreeNodes();
+
+            Assert.Equal(new[] { "SidingNailers", "ExteriorSheatingNailers", "InteriorSheatingNailers", "ExteriorSheating", "InteriorSheating" }, vm.TreeNodes.Select(n => n.Tag));
+            Assert.All(vm.TreeNodes, n => Assert.True(n.IsVisible && n.TabsProvider.Single().IsVisible));
+            Assert.Equal(filters, vm.TreeNodes.Select(n => n.TabsProvider.Single().Data));
+            Assert.Equal("Exterior Sheathing Nailers", vm.TreeNodes[1].DisplayName);
         }
     }
 

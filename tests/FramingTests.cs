@@ -359,7 +359,7 @@ namespace PelveZa.Tests
             var wallByStud = m.Wall(changedInfo);
             var untouched = m.Wall(changedInfo);
             var stud = m.Stud(wallByStud);
-            var beamType = new ElementType(m.Doc) { Category = m.Framing, Name = "B" };
+            var beamType = new FamilySymbol(m.Doc) { Category = m.Framing, Name = "B" };
             var uiDoc = new UIDocument(m.Doc);
             GLOBAL_SETTINGS.GlobalBeamsCache = null;
 

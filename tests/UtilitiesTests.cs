@@ -112,6 +112,10 @@ namespace PelveZa.Tests
             GetFullPath(folder, "g.xml", FileExistsAction.Delete);
             Assert.False(File.Exists(given));
 
+            string missing = GetFileNameInFolder(@"Sub\m.xml", Tool("Tool", "Missing"), FileExistsAction.None);
+            File.WriteAllText(missing, "x");
+            Assert.True(File.Exists(Path.Combine(_roaming, _product, "Tool", "Missing", "Sub", "m.xml")));
+
             Assert.Equal(Tool("Other"), Norm(GetApplicationDataAndToolFolder("Other", true)));
             Assert.True(Directory.Exists(Tool("Other")));
         }

@@ -15,11 +15,11 @@ namespace Autodesk.Revit.DB
         }
 
         /// <summary>
-        /// Keeps the elements whose class is exactly the given type.
+        /// Keeps the elements of the given class or a class derived from it.
         /// </summary>
         public FilteredElementCollector OfClass(Type type)
         {
-            _elements = _elements.Where(e => e.GetType() == type);
+            _elements = _elements.Where(e => type.IsInstanceOfType(e));
             return this;
         }
 

@@ -225,15 +225,17 @@ namespace PelveZa.Utilities.AppDomainUtils
             string p = Folder;
             if (!Directory.Exists(p))
             {
+                // Folder and each subfolder FileName names are created in turn; the last segment
+                // is the file itself.
                 string[] strArray = FileName.Split(new char[] { '\\' });
                 string path = Folder;
                 for (int i = 0; i <= (strArray.Length - 1); i++)
                 {
-                    path = path + @"\" + strArray[i];
                     if (!Directory.Exists(path))
                     {
                         Directory.CreateDirectory(path);
                     }
+                    path = path + @"\" + strArray[i];
                 }
             }
             string path1 = p + @"\" + FileName;

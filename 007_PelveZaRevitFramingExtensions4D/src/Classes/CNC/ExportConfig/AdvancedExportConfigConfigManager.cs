@@ -34,6 +34,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
                 InteriorSheatingFilteringVm = interiorSheatingFilteringVm,
                 Visibility = advancedExportSettingsVisibilitySettings
             };
+            _current.InitTreeNodes();
         }
 
         public AdvancedConfigTreeWindowVM GetCurentConfigVM()

@@ -7,8 +7,13 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms
     /// <summary>
     /// The settings tree window: shows the configuration view-model bound to it.
     /// </summary>
-    public class MainWindow : Window
+    public partial class MainWindow : Window
     {
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+
         public DocumentContainer DocHolder { get; set; }
 
         public string HelpUrl { get; set; }
