@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using PelveZa.CommonControls.UI.TreeConfiguration.Classes;
 using PelveZa.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
@@ -34,7 +33,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
         private void AddFilteringNode(string tag, string displayName, FilteringBy3ViewModel<Element, Parameter, object> filteringVm)
         {
             var tab = new TreeViewTabProviderBase { TAG = tag, DisplayName = displayName, Data = filteringVm };
-            TreeNodes.Add(new TreeViewNodeProvider(displayName, new ObservableCollectionEx<ITreeViewTabProvider>(new List<ITreeViewTabProvider> { tab }), tag));
+            TreeNodes.Add(new TreeViewNodeProvider(displayName, new ObservableCollectionEx<ITreeViewTabProvider>() { tab }, tag));
         }
     }
 }
