@@ -239,7 +239,7 @@ namespace PelveZa.Tests
             var combined = LayerGapUtils.CombineGaps(gaps, new XYZ(1, 0, 0));
 
             Assert.True(combined.MidPoint.IsAlmostEqualTo(new XYZ(4.5, 0, 0)));
-            Assert.Equal(6, combined.Width);
+            Assert.Equal(13, combined.Width, 9);
             Assert.Null(LayerGapUtils.CombineGaps(new List<LayerGap>(), new XYZ(1, 0, 0)));
             Assert.Null(LayerGapUtils.CombineGaps(null, new XYZ(1, 0, 0)));
         }

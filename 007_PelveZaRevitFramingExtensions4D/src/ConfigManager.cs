@@ -87,8 +87,8 @@ namespace PelveZa.Revit.FramingExtensions4D
                     AppDomainUtils.ApplicationData.SerializeXml(this, _fileName);
 
                     // The running state is updated only after the file is written; if saving
-                    // throws, the catch below skips this step and the live settings stay as they
-                    // were.
+                    // throws, this step is skipped, the live settings stay as they were and the
+                    // error reaches the caller.
                     if (GLOBAL_STATE.SMART_ASSEMBLIES_DYNAMIC_SETTINGS != null)
                     {
                         GLOBAL_STATE.SMART_ASSEMBLIES_DYNAMIC_SETTINGS.ApplyDynamicSettings(this);
@@ -97,7 +97,7 @@ namespace PelveZa.Revit.FramingExtensions4D
                 }
                 catch
                 {
-                   
+                    throw;
                 }
 
             }

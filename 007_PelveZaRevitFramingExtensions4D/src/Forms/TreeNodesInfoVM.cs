@@ -62,16 +62,11 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms
 
 
 
-        /// <summary>
-        /// Unlike the other nodes, the fourth argument here is the same pack URI as the icon rather
-        /// than a short preview key. Code that prefixes PreviewResourceImage, such as the "Floor"
-        /// prefix in GetFloorInfo, will therefore prefix a URI for this node.
-        /// </summary>
         TreeNodeInfoVM _windowFraming =
             new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
             "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
             "WindowFraming",
-            "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "WindowFraming");
 
         public TreeNodeInfoVM WindowFraming { get => _windowFraming; set => _windowFraming = value; }
 
@@ -145,7 +140,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms
 
         /// <summary>
         /// Nogging2 shares the "Nogging" tag with Nogging and the other secondary nodes. Its
-        /// preview key is "Bridging", and the constructor re-assigns that key for every material.
+        /// preview key is "Bridging", and the constructor re-assigns that key for steel.
         /// </summary>
         TreeNodeInfoVM _nogging2 = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionNogging2"),
             "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png",
@@ -249,14 +244,10 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms
 
                 _nogging2.ResourceImage = "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
-
+                _nogging2.PreviewResourceImage = "Bridging";
 
             }
             
-            // This runs outside the steel branch, so Nogging2 shows the Bridging preview for every
-            // material. For a non-wall host this replaces the "FloorBridging" key that the floor
-            // overlay had set.
-            _nogging2.PreviewResourceImage = "Bridging";
 
             // Runs after the steel branch on purpose. Floor hosts always end with the floor
             // nogging icons, whatever the material.

@@ -20,14 +20,14 @@ public static class LayerGapUtils
                 // direction; a midpoint of 0 and width 4 gives edges at -2 and +2.
                 gaps.ForEach(g => { points.Add(g.MidPoint + gapWidthDirection * g.Width / 2); points.Add(g.MidPoint + gapWidthDirection.Negate() * g.Width / 2); });
                 // After sorting along the direction, the first and last points are the outermost
-                // edges.
+                // edges; the combined gap spans them.
                 points.Sort(new XYZ_ByDirectionComparer(gapWidthDirection));
 
                 var midPoint = points.FirstOrDefault().GetMiddlePoint(points.LastOrDefault());
 
                 combinedGap = new LayerGap();
                 combinedGap.MidPoint = midPoint;
-                combinedGap.Width = gaps.Sum(x => x.Width);
+                combinedGap.Width = points.LastOrDefault().Subtract(points.FirstOrDefault()).DotProduct(gapWidthDirection);
             }
         }
         catch

@@ -71,10 +71,10 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
             }
             catch (Exception)
             {
+                throw;
             }
-            // Null is returned both when the window was already open and when any step above
-            // throws; the exception is swallowed, so callers cannot tell these apart from a dialog
-            // closed without a result.
+            // Null is returned when the window was already open; an exception in any step above
+            // reaches the caller.
             return default;
         }
     }
