@@ -600,7 +600,8 @@ namespace PelveZa.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Returns null when the file is missing and also when reading or deserializing throws.
+        /// Returns null when the file is missing, and with catchExceptions also when reading or
+        /// deserializing throws.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -613,7 +614,7 @@ namespace PelveZa.Utilities.AppDomainUtils
                 }
                 return null;
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }

@@ -246,7 +246,7 @@ namespace PelveZa.Utilities.AppDomainUtils
             try
             {
                 string helpURLobtained = GetHelpUrl();
-                if(helpURLobtained != null)
+                if(!string.IsNullOrEmpty(helpURLobtained))
                 {
                     HttpLinkLauncher.OpenLink(helpURLobtained);
                 }
