@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using PelveZa.Common.ValueProviders.Implementations.ElementValues;
+using PelveZa.ElementExtentions.StorageClasses.CNC.DataClasses;
 using PelveZa.Geometry;
 using PelveZa.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using PelveZa.GeometryAnalyzer.Models;
@@ -59,6 +60,22 @@ namespace PelveZa.Tests
             var collector = new CutsPrecollectorEmpty { Cuts = preset };
 
             Assert.Same(preset, collector.CollectPossibleCuts(null, new List<FaceInfo> { new FaceInfo() }));
+        }
+
+        [Fact]
+        public void CncCommandInfo_TellsListenersOfEachChangedProperty()
+        {
+            var info = new CncCommandInfo();
+            var changed = new List<string>();
+            info.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            info.Command = CncCommand.Drill;
+            info.CommandCode = "D1";
+            info.DimensionFromStartEnd = 1;
+            info.CommandTolerance = 0.1;
+            info.CommandLength = 2;
+
+            Assert.Equal(new[] { "Command", "CommandCode", "DimensionFromStartEnd", "CommandTolerance", "CommandLength" }, changed);
         }
     }
 }

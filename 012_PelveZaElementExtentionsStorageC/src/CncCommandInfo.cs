@@ -52,6 +52,7 @@ namespace PelveZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 this.command = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Command)));
             }
         }
 
@@ -65,6 +66,7 @@ namespace PelveZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 this.commandCode = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CommandCode)));
             }
         }
 
@@ -78,6 +80,7 @@ namespace PelveZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 this.dimensionFromStartEnd = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(DimensionFromStartEnd)));
             }
         }
 
@@ -91,6 +94,7 @@ namespace PelveZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 this.commandTolerance = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CommandTolerance)));
             }
         }
 
@@ -104,6 +108,7 @@ namespace PelveZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 this.commandLength = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CommandLength)));
             }
         }
         #endregion
