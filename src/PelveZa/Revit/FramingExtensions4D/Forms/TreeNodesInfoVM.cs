@@ -1134,7 +1134,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms
                                                 {
                                                     // Only rule parameters whose value is a collection
                                                     // of providers are walked. Other values are skipped.
-                                                    if ((propRp.ValueObject as ObservableCollectionEx<IRuleParameterExtendedProvider>) is ObservableCollectionEx<IRuleParameterExtendedProvider> innerProperties)
+                                                    if (propRp.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> innerProperties)
                                                     {
                                                         foreach (var innerProperty in innerProperties)
                                                         {
