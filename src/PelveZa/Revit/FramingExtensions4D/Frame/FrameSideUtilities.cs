@@ -70,24 +70,24 @@ namespace PelveZa.Revit.FramingExtensions4D.Frame
         /// <summary>
         /// Checks if a value if a valid opening side value, which can either be Left, Right or both.
         /// </summary>
-        internal static bool IsValidOpeningSide(FrameSide enu)
+        internal static bool IsValidOpeningSide(FrameSide openingSide)
         {
             // Sides such as Center, Sided or Automatic are not valid opening sides.
-            return (enu == FrameSide.Left || enu == FrameSide.Right || enu == FrameSide.LeftAndRight);
+            return (openingSide == FrameSide.Left || openingSide == FrameSide.Right || openingSide == FrameSide.LeftAndRight);
         }
 
         /// <summary>
         /// Gets a human-readable caption for the current opening side. This is a localized string.
         /// </summary>
-        internal static string GetOpeningSideCaption(FrameSide enu)
+        internal static string GetOpeningSideCaption(FrameSide openingSide)
         {
             // Only the three valid opening sides have captions; any other value gets the fixed
             // placeholder text, which is not localized.
-            if (enu == FrameSide.Left)
+            if (openingSide == FrameSide.Left)
                 return FramingLocalizationUtils.GetString("globalCaptionHoleOffsetLeft", "");
-            else if (enu == FrameSide.Right)
+            else if (openingSide == FrameSide.Right)
                 return FramingLocalizationUtils.GetString("globalCaptionHoleOffsetRight", "");
-            else if (enu == FrameSide.LeftAndRight)
+            else if (openingSide == FrameSide.LeftAndRight)
                 return FramingLocalizationUtils.GetString("globalCaptionHoleOffsetLeftAndRight", "");
             else return "--No Translation--";
         }
