@@ -9,6 +9,6 @@ namespace PelveZa.CncWood.Service.DataService
     /// </summary>
     public interface IParsedBeamCutsFactory
     {
-        IParsedBeamWithCuts Create(IParsedBeam beamM, List<ICut> cuts);
+        IParsedBeamWithCuts Create(IParsedBeam parsedBeam, List<ICut> cuts);
     }
 }

@@ -7,13 +7,13 @@ namespace PelveZa.CncWood.Service.DataService
 {
     public class ParsedBeamCutsFactory : IParsedBeamCutsFactory
     {
-        public IParsedBeamWithCuts Create(IParsedBeam beamM, List<ICut> cuts)
+        public IParsedBeamWithCuts Create(IParsedBeam parsedBeam, List<ICut> cuts)
         {
             // The list is stored as passed, not copied, so later changes by the caller show
             // through; null beam or cuts are accepted unchecked.
             return new ParsedBeamWithCuts()
             {
-                ParsedBeam = beamM,
+                ParsedBeam = parsedBeam,
                 Cuts = cuts
             };
         }
