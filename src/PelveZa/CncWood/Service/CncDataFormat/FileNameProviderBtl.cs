@@ -23,12 +23,12 @@ namespace PelveZa.CncWood.Service.CncDataFormat
             // Throws on an empty list because First() needs at least one frame; null list or
             // element is not guarded. The first frame gives the full name, later frames add only
             // sort marks, e.g. "WallA" + "_12" + "_13" + ".btl".
-            var first_name = _nameProvider.Provide(parsedFrames.First().Frame.HostElement);
+            var fileName = _nameProvider.Provide(parsedFrames.First().Frame.HostElement);
             for (int i = 1; i < parsedFrames.Count; i++)
-                first_name += ("_" + CNCElementCollection.GetFM_SortMark(parsedFrames[i].Frame.HostElement, true));
+                fileName += ("_" + CNCElementCollection.GetFM_SortMark(parsedFrames[i].Frame.HostElement, true));
             // Extension is appended as-is, so it must include its leading dot.
-            first_name += FileExtention;
-            return first_name;
+            fileName += FileExtention;
+            return fileName;
         }
         public void ClearNames()
         {
