@@ -22,18 +22,18 @@ namespace PelveZa.Revit.FramingDimensioning.Common.Factories
 
         public Schema Create<T>(Guid id)
         {
-            var b = new SchemaBuilder(id);
+            var builder = new SchemaBuilder(id);
 
             // Public levels let any add-in read and write.
-            b.SetReadAccessLevel(AccessLevel.Public);
-            b.SetWriteAccessLevel(AccessLevel.Public);
+            builder.SetReadAccessLevel(AccessLevel.Public);
+            builder.SetWriteAccessLevel(AccessLevel.Public);
 
-            b.SetSchemaName(_name);
+            builder.SetSchemaName(_name);
 
             // The one map field, "name", maps Guid keys to T values.
-            b.AddMapField("name", typeof(Guid), typeof(T));
+            builder.AddMapField("name", typeof(Guid), typeof(T));
 
-            return b.Finish();
+            return builder.Finish();
         }
     }
 }
