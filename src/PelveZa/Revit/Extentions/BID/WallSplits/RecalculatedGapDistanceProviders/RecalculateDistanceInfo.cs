@@ -9,7 +9,7 @@ namespace PelveZa.Revit.Extentions.BID.WallSplits.RecalculatedGapDistanceProvide
     {
         public int End { get; set; }
 
-        public Wall W { get; set; }
+        public Wall Wall { get; set; }
 
         public WallSplitPersitInfo WallSplitInfo { get; set; }
 
