@@ -1,8 +1,7 @@
 namespace PelveZa.Utilities.Properties
 {
     /// <summary>
-    /// The part's resources: the product and sub-product folder names under the application data
-    /// folder.
+    /// The product and sub-product folder names under the application data folder.
     /// </summary>
     internal static class Resources
     {
