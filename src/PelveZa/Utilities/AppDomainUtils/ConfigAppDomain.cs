@@ -120,8 +120,7 @@ namespace PelveZa.Utilities.AppDomainUtils
                 object objData = AppDomain.CurrentDomain.GetData(code);
                 if (objData != null)
                 {
-                    string value = objData.ToString();
-                    return value;
+                    return objData.ToString();
                 }
                 else
                 {
