@@ -35,15 +35,15 @@ namespace PelveZa.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder()
         {
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string input = Properties.Resources.ApplicationData_ProductD14;
-            string subInput = Properties.Resources.ApplicationData_SubProductD14;
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD14", input);
-            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductD14", subInput);
+            string defaultProductFolder = Properties.Resources.ApplicationData_ProductD14;
+            string defaultSubProductFolder = Properties.Resources.ApplicationData_SubProductD14;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD14", defaultProductFolder);
+            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductD14", defaultSubProductFolder);
             // The _HACK key is read last, so when set it overrides the sub-product folder even if
             // ApplicationData_SubProductD14 is also set.
             subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductD14_HACK", subProductFolder);
-            string fileName = Path.Combine(productFolder, subProductFolder);
-            return Path.Combine(folderPath, fileName);
+            string subPath = Path.Combine(productFolder, subProductFolder);
+            return Path.Combine(folderPath, subPath);
         }
 
         /// <summary>
@@ -68,11 +68,11 @@ namespace PelveZa.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string input = Properties.Resources.ApplicationData_ProductD14;
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD14", input);
+            string defaultProductFolder = Properties.Resources.ApplicationData_ProductD14;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD14", defaultProductFolder);
             string subProductFolder = toolName;
-            string fileName = Path.Combine(productFolder, subProductFolder);
-            string path = Path.Combine(folderPath, fileName);
+            string subPath = Path.Combine(productFolder, subProductFolder);
+            string path = Path.Combine(folderPath, subPath);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(path))
             {
                 InputOutputUtilities.CreateDirectory(path);
@@ -95,8 +95,8 @@ namespace PelveZa.Utilities.AppDomainUtils
         public static string GetApplicationData()
         {
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string input = Properties.Resources.ApplicationData_ProductD14;
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD14", input);
+            string defaultProductFolder = Properties.Resources.ApplicationData_ProductD14;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD14", defaultProductFolder);
             return Path.Combine(folderPath, productFolder);
         }
 
@@ -109,25 +109,25 @@ namespace PelveZa.Utilities.AppDomainUtils
         {
             FileName = StringUtils.PrepareFileName(FileName);
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string input = Properties.Resources.ApplicationData_ProductD14;
-            string subInput = Properties.Resources.ApplicationData_SubProductD14;
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD14", input);
-            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductD14", subInput);
+            string defaultProductFolder = Properties.Resources.ApplicationData_ProductD14;
+            string defaultSubProductFolder = Properties.Resources.ApplicationData_SubProductD14;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD14", defaultProductFolder);
+            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductD14", defaultSubProductFolder);
             subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductD14_HACK", subProductFolder);
-            string fileName = Path.Combine(productFolder, subProductFolder);
-            string relativeFile = Path.Combine(fileName, FileName);
+            string subPath = Path.Combine(productFolder, subProductFolder);
+            string relativeFile = Path.Combine(subPath, FileName);
             // Splitting after the join moves any subfolders from FileName into the folder part, so
             // they get created too.
             string namePart = Path.GetFileName(relativeFile);
             string path = Path.GetDirectoryName(relativeFile);
-            string p = Path.Combine(folderPath, path);
-            if (!Directory.Exists(p))
+            string fullFolder = Path.Combine(folderPath, path);
+            if (!Directory.Exists(fullFolder))
             {
                 // Only backslashes separate levels. Each segment is created in turn below roaming
                 // AppData.
-                string[] strArray = path.Split(new char[] { '\\' });
+                string[] folderNames = path.Split(new char[] { '\\' });
                 string currentFolder = folderPath;
-                foreach (string part in strArray)
+                foreach (string part in folderNames)
                 {
                     currentFolder = Path.Combine(currentFolder, part);
                     if (!Directory.Exists(currentFolder))
@@ -136,13 +136,13 @@ namespace PelveZa.Utilities.AppDomainUtils
                     }
                 }
             }
-            string path1 = p + @"\" + namePart;
-            if (File.Exists(path1))
+            string filePath = fullFolder + @"\" + namePart;
+            if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(path1);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
 
                     // Indexed names are used only when the delete throws, for example when the
@@ -150,7 +150,7 @@ namespace PelveZa.Utilities.AppDomainUtils
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(path1);
+                            File.Delete(filePath);
                         }
                         catch (Exception)
                         {
@@ -159,12 +159,12 @@ namespace PelveZa.Utilities.AppDomainUtils
                             {
                                 // The index goes between base name and extension: "a.xml" becomes
                                 // "a1.xml", then "a2.xml", up to the first free name. Any folder
-                                // part of FileName is dropped here because p already contains it.
-                                string s = Path.GetFileNameWithoutExtension(FileName) + retryIndex.ToString() + Path.GetExtension(FileName);
-                                path1 = Path.Combine(p, s);
+                                // part of FileName is dropped here because fullFolder already contains it.
+                                string indexedName = Path.GetFileNameWithoutExtension(FileName) + retryIndex.ToString() + Path.GetExtension(FileName);
+                                filePath = Path.Combine(fullFolder, indexedName);
                                 retryIndex++;
                             }
-                            while (File.Exists(path1));
+                            while (File.Exists(filePath));
                         }
                         break;
 
@@ -174,16 +174,16 @@ namespace PelveZa.Utilities.AppDomainUtils
                         int index = 1;
                         do
                         {
-                            string s = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                            path1 = Path.Combine(p, s);
+                            string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(fullFolder, indexedName);
                             index++;
                         }
-                        while (File.Exists(path1));
+                        while (File.Exists(filePath));
                         break;
                 }
             }
             // With None, the returned path may point to a file that already exists.
-            return path1;
+            return filePath;
         }
 
         /// <summary>
@@ -193,28 +193,28 @@ namespace PelveZa.Utilities.AppDomainUtils
         public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
         {
             string path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            string p = Path.Combine(path, Folder);
-            if (!Directory.Exists(p))
+            string fullFolder = Path.Combine(path, Folder);
+            if (!Directory.Exists(fullFolder))
             {
                 // Folder may be nested, so each level is created in turn below
                 // LocalApplicationData.
-                string[] strArray = Folder.Split(new char[] { '\\' });
+                string[] folderNames = Folder.Split(new char[] { '\\' });
                 string currentFolder = path;
-                for (int i = 0; i <= (strArray.Length - 1); i++)
+                for (int i = 0; i <= (folderNames.Length - 1); i++)
                 {
-                    currentFolder = currentFolder + @"\" + strArray[i];
+                    currentFolder = currentFolder + @"\" + folderNames[i];
                     if (!Directory.Exists(currentFolder))
                     {
                         Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
-            string path1 = Path.Combine(p, FileName);
-            if (File.Exists(path1) && (fileExistsAction == FileExistsAction.Delete))
+            string filePath = Path.Combine(fullFolder, FileName);
+            if (File.Exists(filePath) && (fileExistsAction == FileExistsAction.Delete))
             {
-                InputOutputUtilities.DeleteFile(path1);
+                InputOutputUtilities.DeleteFile(filePath);
             }
-            return path1;
+            return filePath;
         }
 
         /// <summary>
@@ -222,46 +222,45 @@ namespace PelveZa.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            string p = Folder;
-            if (!Directory.Exists(p))
+            if (!Directory.Exists(Folder))
             {
                 // Folder and each subfolder FileName names are created in turn; the last segment
                 // is the file itself.
-                string[] strArray = FileName.Split(new char[] { '\\' });
+                string[] folderNames = FileName.Split(new char[] { '\\' });
                 string path = Folder;
-                for (int i = 0; i <= (strArray.Length - 1); i++)
+                for (int i = 0; i <= (folderNames.Length - 1); i++)
                 {
                     if (!Directory.Exists(path))
                     {
                         Directory.CreateDirectory(path);
                     }
-                    path = path + @"\" + strArray[i];
+                    path = path + @"\" + folderNames[i];
                 }
             }
-            string path1 = p + @"\" + FileName;
-            if (File.Exists(path1))
+            string filePath = Folder + @"\" + FileName;
+            if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(path1);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
 
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(path1);
+                            File.Delete(filePath);
                         }
                         catch (Exception)
                         {
                             int retryIndex = 1;
                             do
                             {
-                                string s = Path.GetFileNameWithoutExtension(FileName) + retryIndex.ToString() + Path.GetExtension(FileName);
-                                path1 = Path.Combine(p, s);
+                                string indexedName = Path.GetFileNameWithoutExtension(FileName) + retryIndex.ToString() + Path.GetExtension(FileName);
+                                filePath = Path.Combine(Folder, indexedName);
                                 retryIndex++;
                             }
-                            while (File.Exists(path1));
+                            while (File.Exists(filePath));
                         }
                         break;
 
@@ -269,15 +268,15 @@ namespace PelveZa.Utilities.AppDomainUtils
                         int index = 1;
                         do
                         {
-                            string s = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                            path1 = Path.Combine(p, s);
+                            string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(Folder, indexedName);
                             index++;
                         }
-                        while (File.Exists(path1));
+                        while (File.Exists(filePath));
                         break;
                 }
             }
-            return path1;
+            return filePath;
         }
 
         /// <summary>
@@ -285,8 +284,8 @@ namespace PelveZa.Utilities.AppDomainUtils
         /// </summary>
         public static string GetToolNameFolderName()
         {
-            string input = Properties.Resources.ApplicationData_ProductD14;
-            return ConfigAppDomain.GetValue("ApplicationData_ProductD14", input);
+            string defaultProductFolder = Properties.Resources.ApplicationData_ProductD14;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductD14", defaultProductFolder);
         }
 
         /// <summary>
@@ -294,21 +293,21 @@ namespace PelveZa.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFolderNameInFolder(string FolderName, string Folder, FileExistsAction fileExistsAction)
         {
-            string p = Path.Combine(Folder, FolderName);
-            if (!Directory.Exists(p))
+            string fullFolder = Path.Combine(Folder, FolderName);
+            if (!Directory.Exists(fullFolder))
             {
-                string[] strArray = FolderName.Split(new char[] { '\\' });
+                string[] folderNames = FolderName.Split(new char[] { '\\' });
                 string currentFolder = Folder;
-                for (int i = 0; i <= (strArray.Length - 1); i++)
+                for (int i = 0; i <= (folderNames.Length - 1); i++)
                 {
-                    currentFolder = currentFolder + @"\" + strArray[i];
+                    currentFolder = currentFolder + @"\" + folderNames[i];
                     if (!Directory.Exists(currentFolder))
                     {
                         Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
-            return p;
+            return fullFolder;
         }
 
         /// <summary>
@@ -318,48 +317,48 @@ namespace PelveZa.Utilities.AppDomainUtils
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
             string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string input = Properties.Resources.ApplicationData_ProductD14;
-            string subPath = ConfigAppDomain.GetValue("ApplicationData_ProductD14", input);
-            string p = Path.Combine(path, subPath);
-            if (!Directory.Exists(p))
+            string defaultProductFolder = Properties.Resources.ApplicationData_ProductD14;
+            string subPath = ConfigAppDomain.GetValue("ApplicationData_ProductD14", defaultProductFolder);
+            string fullFolder = Path.Combine(path, subPath);
+            if (!Directory.Exists(fullFolder))
             {
                 // The product folder name may itself contain backslashes, so each level is created
                 // in turn.
-                string[] strArray = subPath.Split(new char[] { '\\' });
+                string[] folderNames = subPath.Split(new char[] { '\\' });
                 string currentFolder = path;
-                for (int i = 0; i <= (strArray.Length - 1); i++)
+                for (int i = 0; i <= (folderNames.Length - 1); i++)
                 {
-                    currentFolder = currentFolder + @"\" + strArray[i];
+                    currentFolder = currentFolder + @"\" + folderNames[i];
                     if (!Directory.Exists(currentFolder))
                     {
                         Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
-            string path1 = p + @"\" + FileName;
-            if (File.Exists(path1))
+            string filePath = fullFolder + @"\" + FileName;
+            if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(path1);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
 
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(path1);
+                            File.Delete(filePath);
                         }
                         catch (Exception)
                         {
                             int retryIndex = 1;
                             do
                             {
-                                string s = Path.GetFileNameWithoutExtension(FileName) + retryIndex.ToString() + Path.GetExtension(FileName);
-                                path1 = Path.Combine(p, s);
+                                string indexedName = Path.GetFileNameWithoutExtension(FileName) + retryIndex.ToString() + Path.GetExtension(FileName);
+                                filePath = Path.Combine(fullFolder, indexedName);
                                 retryIndex++;
                             }
-                            while (File.Exists(path1));
+                            while (File.Exists(filePath));
                         }
                         break;
 
@@ -367,15 +366,15 @@ namespace PelveZa.Utilities.AppDomainUtils
                         int index = 1;
                         do
                         {
-                            string s = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                            path1 = Path.Combine(p, s);
+                            string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(fullFolder, indexedName);
                             index++;
                         }
-                        while (File.Exists(path1));
+                        while (File.Exists(filePath));
                         break;
                 }
             }
-            return path1;
+            return filePath;
         }
 
         /// <summary>
@@ -396,21 +395,21 @@ namespace PelveZa.Utilities.AppDomainUtils
         {
             string subPath = Path.Combine(productFolder, subProductFolder);
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string p = Path.Combine(folderPath, subPath);
-            if (!Directory.Exists(p))
+            string fullFolder = Path.Combine(folderPath, subPath);
+            if (!Directory.Exists(fullFolder))
             {
-                string[] strArray = subPath.Split(new char[] { '\\' });
+                string[] folderNames = subPath.Split(new char[] { '\\' });
                 string currentFolder = folderPath;
-                for (int i = 0; i <= (strArray.Length - 1); i++)
+                for (int i = 0; i <= (folderNames.Length - 1); i++)
                 {
-                    currentFolder = currentFolder + @"\" + strArray[i];
+                    currentFolder = currentFolder + @"\" + folderNames[i];
                     if (!Directory.Exists(currentFolder))
                     {
                         Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
-            string path = GetFullPath(p, sFileName, FileExistsAction.Delete);
+            string path = GetFullPath(fullFolder, sFileName, FileExistsAction.Delete);
             Serializer.SerializeXml(oSerializationObject, path);
         }
 
@@ -487,8 +486,8 @@ namespace PelveZa.Utilities.AppDomainUtils
                             int retryIndex = 1;
                             do
                             {
-                                string s = Path.GetFileNameWithoutExtension(FileName) + retryIndex.ToString() + Path.GetExtension(FileName);
-                                path = Path.Combine(folder, s);
+                                string indexedName = Path.GetFileNameWithoutExtension(FileName) + retryIndex.ToString() + Path.GetExtension(FileName);
+                                path = Path.Combine(folder, indexedName);
                                 retryIndex++;
                             }
                             while (File.Exists(path));
@@ -496,12 +495,12 @@ namespace PelveZa.Utilities.AppDomainUtils
                         break;
 
                     case FileExistsAction.AddIndex:
-                        int num = 1;
+                        int index = 1;
                         do
                         {
-                            string s = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                            path = Path.Combine(folder, s);
-                            num++;
+                            string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                            path = Path.Combine(folder, indexedName);
+                            index++;
                         }
                         while (File.Exists(path));
                         break;
@@ -519,9 +518,9 @@ namespace PelveZa.Utilities.AppDomainUtils
         {
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string subPath = Path.Combine(Properties.Resources.ApplicationData_ProductD14, Properties.Resources.ApplicationData_SubProductD14);
-            string p = Path.Combine(folderPath, subPath);
-            string testFile = p + @"\test_Permissions.txt";
-            if (Directory.Exists(p))
+            string fullFolder = Path.Combine(folderPath, subPath);
+            string testFile = fullFolder + @"\test_Permissions.txt";
+            if (Directory.Exists(fullFolder))
             {
                 try
                 {
@@ -548,11 +547,11 @@ namespace PelveZa.Utilities.AppDomainUtils
             testFile = folderPath + @"\test_Permissions.txt";
             try
             {
-                using (FileStream stream2 = new FileStream(testFile, FileMode.Create))
+                using (FileStream stream = new FileStream(testFile, FileMode.Create))
                 {
-                    using (TextWriter writer2 = new StreamWriter(stream2))
+                    using (TextWriter writer = new StreamWriter(stream))
                     {
-                        writer2.WriteLine("sometext");
+                        writer.WriteLine("sometext");
                     }
                 }
                 File.Delete(testFile);
@@ -573,19 +572,19 @@ namespace PelveZa.Utilities.AppDomainUtils
         /// </summary>
         public static bool CheckWritePermissionsInApplicationDataFolder(string folder)
         {
-            string p = folder + @"\test_Permissions.txt";
+            string testFile = folder + @"\test_Permissions.txt";
             if (Directory.Exists(folder))
             {
                 try
                 {
-                    using (FileStream stream = new FileStream(p, FileMode.Create))
+                    using (FileStream stream = new FileStream(testFile, FileMode.Create))
                     {
                         using (TextWriter writer = new StreamWriter(stream))
                         {
                             writer.WriteLine("some text");
                         }
                     }
-                    File.Delete(p);
+                    File.Delete(testFile);
                 }
                 catch (UnauthorizedAccessException)
                 {
