@@ -86,18 +86,18 @@ public class ModifySingePartOrSheathingConfigurationVmRepository<T> : GenericRep
     {
         try
         {
-            var tmp = item as PartConfigurationVM;
-            if (tmp != null)
+            var partConfiguration = item as PartConfigurationVM;
+            if (partConfiguration != null)
             {
                 // Wraps the single item in a list because the fill routine works on a list of
                 // deserialized entries.
-                List<DeserializedObjectFromFile<T>> dt = [];
-                dt.Add(new DeserializedObjectFromFile<T>((dynamic)tmp, string.Empty));
-                PartOrSheathingConfigurationVmRepository<T>.FilllConfigurationsDataAfterReadFromDisk( dt);
+                List<DeserializedObjectFromFile<T>> configurations = [];
+                configurations.Add(new DeserializedObjectFromFile<T>((dynamic)partConfiguration, string.Empty));
+                PartOrSheathingConfigurationVmRepository<T>.FilllConfigurationsDataAfterReadFromDisk( configurations);
             }
 
-            var tmp2 = item as SheathingConfigurationVM;
-            if (tmp2 != null)
+            var sheathingConfiguration = item as SheathingConfigurationVM;
+            if (sheathingConfiguration != null)
             {
                 List<FamilySymbol> divisionProfiles =
                     PartSplitCalculationUtils.GetAvailableDivisionProfiles(GLOBAL_SETTINGS.DocumentStatic);
@@ -107,7 +107,7 @@ public class ModifySingePartOrSheathingConfigurationVmRepository<T> : GenericRep
                 // the profile selection can be left empty.
                 availableDivisionProfiles.Add(
                     new SerializedType() { TypeName = "-- None --", TypeUID = "-1" });
-                PartOrSheathingConfigurationVmRepository<T>.FillNeededData(availableDivisionProfiles, divisionProfiles, tmp2);
+                PartOrSheathingConfigurationVmRepository<T>.FillNeededData(availableDivisionProfiles, divisionProfiles, sheathingConfiguration);
             }
         }
         catch
