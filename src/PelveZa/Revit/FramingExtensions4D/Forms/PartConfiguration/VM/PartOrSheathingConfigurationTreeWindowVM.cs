@@ -157,22 +157,22 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             {
                 Data = sas.SheatingLayoutSettings
             };
-            var splitter = new Tabs.Shared.SplitSettingsTabProvider();
+            var splitSettingsTab = new Tabs.Shared.SplitSettingsTabProvider();
 
             // The split settings tab needs a SplitS object to edit. An empty default is created
             // here when none was loaded, and this changes the configuration object itself.
             if (sas.SplitSettings.SplitS == null) {
                 sas.SplitSettings.SplitS = new PelveZa.SplitExtentions.SplitSettings();
             }
-            splitter.Data = sas.SplitSettings;
+            splitSettingsTab.Data = sas.SplitSettings;
 
             // The layout node holds two tabs, the layout tab first and the split tab second. List
             // order is tab order.
-            IEnumerable<ITreeViewTabProvider> tabs = new List<ITreeViewTabProvider>() { sheathingLayoutTab, splitter };
-            var sheathingLayoutTab1 = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionPartLayout"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs), "SheathingLayout");
-            sheathingLayoutTab1.ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png";
-            sheathingLayoutTab1.Data = sas.SheatingLayoutSettings;
-            TreeNodes.Add(sheathingLayoutTab1);
+            IEnumerable<ITreeViewTabProvider> tabs = new List<ITreeViewTabProvider>() { sheathingLayoutTab, splitSettingsTab };
+            var sheathingLayoutTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionPartLayout"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs), "SheathingLayout");
+            sheathingLayoutTabTreeView.ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png";
+            sheathingLayoutTabTreeView.Data = sas.SheatingLayoutSettings;
+            TreeNodes.Add(sheathingLayoutTabTreeView);
 
             //DivisionProfileSingleLayerTab
             var divisionProfileSingleLayerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("DivisionProfileSingleLayerTab", FramingLocalizationUtils.GetString("globalCaptionPartLayout"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\SheathingLayout\\", "Sheathing_LayoutTree_Tab1")
@@ -250,13 +250,13 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             TreeNodes.Add(vConnectionTabTreeView);
 
             //F Connection
-            var freeEndStartTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionStartEndConnection"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Start-End-Connection-Inner\\", "EndConnectionTree_Tab1")
+            var startEndConnectionTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionStartEndConnection"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Start-End-Connection-Inner\\", "EndConnectionTree_Tab1")
             {
                 Data = sas.FreeEndConnectionSettings.StartEndConnectionSheatingSettings,
                 IsVisible = isVisibleTreeOrTab
             };
 
-            var freeEndStartEndTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSingleSettingsTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionFreeEndStart"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Free-End-Outer-Inner\\", "EndConnectionTree_Tab3")
+            var freeEndStartTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSingleSettingsTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionFreeEndStart"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Free-End-Outer-Inner\\", "EndConnectionTree_Tab3")
             {
                 Data = sas.FreeEndConnectionSettings.FreeEndConnectionSheatingSettings
             };
@@ -264,7 +264,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             {
                 Data = sas.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings
             };
-            IEnumerable<ITreeViewTabProvider> fInnerOuterTabs = new List<ITreeViewTabProvider>() { freeEndStartTab, freeEndStartEndTab, freeEndEndTab };
+            IEnumerable<ITreeViewTabProvider> fInnerOuterTabs = new List<ITreeViewTabProvider>() { startEndConnectionTab, freeEndStartTab, freeEndEndTab };
             var fConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionFreeEndConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(fInnerOuterTabs), "FConnection")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "EndConnectionTree.png",
@@ -278,13 +278,13 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             {
                 Data = sas.TConnectionSettings
             };
-            var connectionInnerTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionTConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(new List<ITreeViewTabProvider>() { tConnectionTab }), "TConnection")
+            var tConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionTConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(new List<ITreeViewTabProvider>() { tConnectionTab }), "TConnection")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "TConnectionTree.png",
                 Data = sas.TConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
-            TreeNodes.Add(connectionInnerTabTreeView);
+            TreeNodes.Add(tConnectionTabTreeView);
 
 
 
@@ -325,30 +325,30 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             TreeViewNodeProvider sheatingDimensionsSelector = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheatingDimensions"), new ObservableCollectionEx<ITreeViewTabProvider>(sheatingDimensionsTabList), "SheatingDimensions") { ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingDimensionsTree.png", Data = sas.SheatingDimensionSettings };
             TreeNodes.Add(sheatingDimensionsSelector);
 
-            var sheathingLayouInnertTab = new SheatingLayoutInnerTabProvider() { Data = sas.SheatingLayoutSettings.InnerSheathing};
-            var sheathingLayouOutertTab = new SheatingLayoutOuterTabProvider() { Data = sas.SheatingLayoutSettings.OuterSheathing };
+            var sheathingLayoutInnerTab = new SheatingLayoutInnerTabProvider() { Data = sas.SheatingLayoutSettings.InnerSheathing};
+            var sheathingLayoutOuterTab = new SheatingLayoutOuterTabProvider() { Data = sas.SheatingLayoutSettings.OuterSheathing };
 
             // The division profile tabs share the InnerSheathing and OuterSheathing objects with
             // the layout tabs. Edits in either node therefore change the same data.
             var divisionProfileInnerTab = new DivisionProfileInnerTabProvider { Data = sas.SheatingLayoutSettings.InnerSheathing};
             var divisionProfileOuterTab = new DivisionProfileOuterTabProvider() { Data = sas.SheatingLayoutSettings.OuterSheathing };
 
-            IEnumerable<ITreeViewTabProvider> tabs = new List<ITreeViewTabProvider>() { sheathingLayouInnertTab, sheathingLayouOutertTab };
-            var sheathingLayoutTab = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingLayout"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs), "SheathingLayout");
-            sheathingLayoutTab.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
-            sheathingLayoutTab.Data = sas.SheatingLayoutSettings;
-            TreeNodes.Add(sheathingLayoutTab);
+            IEnumerable<ITreeViewTabProvider> tabs = new List<ITreeViewTabProvider>() { sheathingLayoutInnerTab, sheathingLayoutOuterTab };
+            var sheathingLayoutTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingLayout"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs), "SheathingLayout");
+            sheathingLayoutTabTreeView.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
+            sheathingLayoutTabTreeView.Data = sas.SheatingLayoutSettings;
+            TreeNodes.Add(sheathingLayoutTabTreeView);
 
-            IEnumerable<ITreeViewTabProvider> tabs1 = new List<ITreeViewTabProvider>() { divisionProfileInnerTab, divisionProfileOuterTab };
-            var sheathingLayoutTabTreeView1 = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionDivisionProfile"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs1), "DivisionProfile");
-            sheathingLayoutTabTreeView1.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
-            sheathingLayoutTabTreeView1.Data = sas.SheatingLayoutSettings;
-            TreeNodes.Add(sheathingLayoutTabTreeView1);
+            IEnumerable<ITreeViewTabProvider> divisionProfileTabs = new List<ITreeViewTabProvider>() { divisionProfileInnerTab, divisionProfileOuterTab };
+            var divisionProfileTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionDivisionProfile"), new ObservableCollectionEx<ITreeViewTabProvider>(divisionProfileTabs), "DivisionProfile");
+            divisionProfileTabTreeView.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
+            divisionProfileTabTreeView.Data = sas.SheatingLayoutSettings;
+            TreeNodes.Add(divisionProfileTabTreeView);
 
             var sheathingMarkTabInner = new SheatingMarkInnerTabProvider() { Data = sas.SheatingMarkSettings.InnerSheathing};
             var sheathingMarkTabOuter = new SheatingMarkOuterTabProvider() { Data = sas.SheatingMarkSettings.OuterSheathing };
-            IEnumerable<ITreeViewTabProvider> tabs2 = new List<ITreeViewTabProvider>() { sheathingMarkTabInner, sheathingMarkTabOuter };
-            var sheathingMarkTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingMark"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs2), "SheathingMark");
+            IEnumerable<ITreeViewTabProvider> sheathingMarkTabs = new List<ITreeViewTabProvider>() { sheathingMarkTabInner, sheathingMarkTabOuter };
+            var sheathingMarkTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingMark"), new ObservableCollectionEx<ITreeViewTabProvider>(sheathingMarkTabs), "SheathingMark");
             sheathingMarkTabTreeView.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
             sheathingMarkTabTreeView.Data = sas.SheatingMarkSettings;
             TreeNodes.Add(sheathingMarkTabTreeView);
@@ -424,13 +424,13 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
             //T Connection
 
-            var connectionInnerTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionTConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(new List<ITreeViewTabProvider>() { connectionTab }), "TConnection")
+            var tConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionTConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(new List<ITreeViewTabProvider>() { connectionTab }), "TConnection")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + "TConnectionTree.png",
                 Data = sas.TConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
-            TreeNodes.Add(connectionInnerTabTreeView);
+            TreeNodes.Add(tConnectionTabTreeView);
 
 
             var cncNailing = new CncNailingTab { Data = sas.CncNailingSettings };
