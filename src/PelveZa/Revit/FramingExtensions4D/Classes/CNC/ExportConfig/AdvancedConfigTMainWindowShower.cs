@@ -41,11 +41,11 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
                 // already open, nothing is configured or shown and null is returned.
                 if (settingsWindow.WasAlreadyOpened == false)
                 {
-                    var path = new ResourceDictionary();
+                    var tabTemplates = new ResourceDictionary();
                     // The templates must be merged before the config view model is bound, so the
                     // tab content can resolve its templates when it is first rendered.
-                    path.Source = new Uri("pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component/Classes/CNC/ExportConfig/AdvancedSettingsTabTemplates.xaml", UriKind.RelativeOrAbsolute);
-                    settingsWindow.Form.Resources.MergedDictionaries.Add(path);
+                    tabTemplates.Source = new Uri("pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component/Classes/CNC/ExportConfig/AdvancedSettingsTabTemplates.xaml", UriKind.RelativeOrAbsolute);
+                    settingsWindow.Form.Resources.MergedDictionaries.Add(tabTemplates);
                     settingsWindow.Form.DocHolder = docH;
                     settingsWindow.ConfigManager = new AdvancedExportConfigConfigManager(
                         settingsWindow.Form,
