@@ -24,8 +24,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.Selection.FrameHost
 
                     // An element with no category throws here, and the catch turns that into a
                     // rejection.
-                    var retVal = _builtinCategoriesOfToolInt.Contains(element.Category.Id.IntegerValue);
-                    return retVal;
+                    return _builtinCategoriesOfToolInt.Contains(element.Category.Id.IntegerValue);
                     
 
 
