@@ -20,7 +20,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Classes.Framing.Update.Openings.Trim
         /// trimmer position.
         /// </summary>
         public static IUpdater Create(WallFramingManager frameManager, FramingHost frameHost, Document doc, TotalFrame totalWallFrame,
-                                        FrameOpening fOpening, Level l, IProfileIntersectionProvider intersectManager)
+                                        FrameOpening fOpening, Level level, IProfileIntersectionProvider intersectManager)
         {
             // Each call returns a new instance bound to this opening, so top and bottom updaters
             // stay separate.
