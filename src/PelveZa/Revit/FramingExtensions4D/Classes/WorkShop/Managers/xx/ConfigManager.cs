@@ -66,9 +66,9 @@ namespace PelveZa.Revit.FramingExtensions4D
                 {
                     // A public parameterless constructor and public settable properties are what
                     // XmlSerializer needs to round-trip this type.
-                    var r = AppDomainUtils.ApplicationData.DeserializeXml(typeof(AssembliesDynamicUpateSettings), _fileName) as AssembliesDynamicUpateSettings;
-                    if (r != null)
-                        return r;
+                    var settings = AppDomainUtils.ApplicationData.DeserializeXml(typeof(AssembliesDynamicUpateSettings), _fileName) as AssembliesDynamicUpateSettings;
+                    if (settings != null)
+                        return settings;
                 }
                 catch
                 {
