@@ -221,11 +221,11 @@ namespace PelveZa.Tests
             var item = new ConfigureRevitTemplateFilesConfigItem { FullPath = "/t/old.rte" };
             var changed = new List<string>();
             item.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
-            var browse = xxUtils.BrowseForFile;
+            var browse = FileDialogUtils.BrowseForFile;
             try
             {
                 string picked = "/t/new.txt";
-                xxUtils.BrowseForFile = initial => picked;
+                FileDialogUtils.BrowseForFile = initial => picked;
                 item.SetPathValidator(path => path.EndsWith(".rte"));
                 item.Browse.Execute(null);
                 Assert.Equal("/t/old.rte", item.FullPath);
@@ -246,7 +246,7 @@ namespace PelveZa.Tests
             }
             finally
             {
-                xxUtils.BrowseForFile = browse;
+                FileDialogUtils.BrowseForFile = browse;
             }
         }
 

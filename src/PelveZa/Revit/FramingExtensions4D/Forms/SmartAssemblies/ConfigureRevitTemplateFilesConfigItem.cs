@@ -63,7 +63,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.SmartAssemblies
         {
             try
             {
-                string str = xxUtils.BrowseForFile(this.FullPath);
+                string str = FileDialogUtils.BrowseForFile(this.FullPath);
                 // A null result leaves FullPath unchanged.
                 if (str == null)
                     return;

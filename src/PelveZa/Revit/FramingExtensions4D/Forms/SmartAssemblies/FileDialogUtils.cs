@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace PelveZa.Revit.FramingExtensions4D.Forms.SmartAssemblies
 {
-    public static class xxUtils
+    public static class FileDialogUtils
     {
         /// <summary>
         /// Asks the user for a file, starting in the folder of the given path; null when cancelled.
