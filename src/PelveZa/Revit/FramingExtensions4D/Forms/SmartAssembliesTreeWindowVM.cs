@@ -138,64 +138,64 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms
 
             // The tree has to be built after all subscriptions are attached, because it ends by
             // forcing one refresh so the previews match the initial settings.
-            TestInit();
+            InitTabs();
         }
 
-        private void TestInit()
+        private void InitTabs()
         {
-            CommonDimensioningInViewTabProvider http = new CommonDimensioningInViewTabProvider();
-            DimensioningRulesTabProvider http1 = new DimensioningRulesTabProvider();
-            NonStandartCutsTabProvider http2 = new NonStandartCutsTabProvider();
-            StandartCutsTabProvider http3 = new StandartCutsTabProvider();
-            OpeningsTabProvider http5 = new OpeningsTabProvider();
-            MeSlitOnEqualityTabProvider http6 = new MeSlitOnEqualityTabProvider();
+            CommonDimensioningInViewTabProvider commonDimensioningTab = new CommonDimensioningInViewTabProvider();
+            DimensioningRulesTabProvider dimensioningRulesTab = new DimensioningRulesTabProvider();
+            NonStandartCutsTabProvider nonStandartCutsTab = new NonStandartCutsTabProvider();
+            StandartCutsTabProvider standartCutsTab = new StandartCutsTabProvider();
+            OpeningsTabProvider openingsTab = new OpeningsTabProvider();
+            MeSlitOnEqualityTabProvider splitOnEqualityTab = new MeSlitOnEqualityTabProvider();
 
-            HdCommonDimensioningInViewTabProvider httpHD = new HdCommonDimensioningInViewTabProvider();
-            HdDimensioningRulesTabProvider http1HD = new HdDimensioningRulesTabProvider();
-            HdSlitOnEqualityTabProvider http6HD = new HdSlitOnEqualityTabProvider();
+            HdCommonDimensioningInViewTabProvider hdCommonDimensioningTab = new HdCommonDimensioningInViewTabProvider();
+            HdDimensioningRulesTabProvider hdDimensioningRulesTab = new HdDimensioningRulesTabProvider();
+            HdSlitOnEqualityTabProvider hdSplitOnEqualityTab = new HdSlitOnEqualityTabProvider();
 
-            HmCommonDimensioningInViewTabProvider httpHM = new HmCommonDimensioningInViewTabProvider();
-            HmDimensioningRulesTabProvider http1HM = new HmDimensioningRulesTabProvider();
-            HmSlitOnEqualityTabProvider http6HM = new HmSlitOnEqualityTabProvider();
+            HmCommonDimensioningInViewTabProvider hmCommonDimensioningTab = new HmCommonDimensioningInViewTabProvider();
+            HmDimensioningRulesTabProvider hmDimensioningRulesTab = new HmDimensioningRulesTabProvider();
+            HmSlitOnEqualityTabProvider hmSplitOnEqualityTab = new HmSlitOnEqualityTabProvider();
 
-            SmartDimensioningTabProvider httpSD = new SmartDimensioningTabProvider();
+            SmartDimensioningTabProvider smartDimensioningTab = new SmartDimensioningTabProvider();
 
             // Each node lists its tabs in the order they are shown, and the last argument is the
             // node tag.
-            TreeViewNodeProvider tvnp = new TreeViewNodeProvider("Main Element Geometry", new ObservableCollectionEx<ITreeViewTabProvider>(){http,http1,http2,http3,http5,http6}, "MainElementGeometry");
+            TreeViewNodeProvider tvnp = new TreeViewNodeProvider("Main Element Geometry", new ObservableCollectionEx<ITreeViewTabProvider>(){commonDimensioningTab,dimensioningRulesTab,nonStandartCutsTab,standartCutsTab,openingsTab,splitOnEqualityTab}, "MainElementGeometry");
             tvnp.ImageResourceName = "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";            
-            TreeViewNodeProvider tvnp2 = new TreeViewNodeProvider("Hosted Metal Details", new ObservableCollectionEx<ITreeViewTabProvider>(){httpHD,http1HD,http6HD}, "HostedNestedDetails");
+            TreeViewNodeProvider tvnp2 = new TreeViewNodeProvider("Hosted Metal Details", new ObservableCollectionEx<ITreeViewTabProvider>(){hdCommonDimensioningTab,hdDimensioningRulesTab,hdSplitOnEqualityTab}, "HostedNestedDetails");
             tvnp2.ImageResourceName = "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\HostedDetails.png";
-            TreeViewNodeProvider tvnp3 = new TreeViewNodeProvider("Hosted Concrete Details", new ObservableCollectionEx<ITreeViewTabProvider>() { httpHM, http1HM, http6HM }, "HostedNestedMasses");
+            TreeViewNodeProvider tvnp3 = new TreeViewNodeProvider("Hosted Concrete Details", new ObservableCollectionEx<ITreeViewTabProvider>() { hmCommonDimensioningTab, hmDimensioningRulesTab, hmSplitOnEqualityTab }, "HostedNestedMasses");
             tvnp3.ImageResourceName = "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\HostedMasses.png";
-            TreeViewNodeProvider tvnp4 = new TreeViewNodeProvider("Smart Dimensions", new ObservableCollectionEx<ITreeViewTabProvider>(){ httpSD }, "SmartDimensions");
+            TreeViewNodeProvider tvnp4 = new TreeViewNodeProvider("Smart Dimensions", new ObservableCollectionEx<ITreeViewTabProvider>(){ smartDimensioningTab }, "SmartDimensions");
             tvnp4.ImageResourceName = "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
             TreeNodes.Add(tvnp);
             TreeNodes.Add(tvnp2);
             TreeNodes.Add(tvnp3);
             TreeNodes.Add(tvnp4);
 
-            RebarParallelAndPerpendicularTabProvider httpRe = new RebarParallelAndPerpendicularTabProvider();
-            RebarDimRulesTabProvider http1Re = new RebarDimRulesTabProvider();
-            RebarSplitOnEqualityTabProvider http2Re = new RebarSplitOnEqualityTabProvider();
-            RebarParallelBarSetsInViewTabProvider http5Re = new RebarParallelBarSetsInViewTabProvider();
-            RebarSingleBarInViewTabProvider http6Re = new RebarSingleBarInViewTabProvider();
+            RebarParallelAndPerpendicularTabProvider rebarParallelAndPerpendicularTab = new RebarParallelAndPerpendicularTabProvider();
+            RebarDimRulesTabProvider rebarDimRulesTab = new RebarDimRulesTabProvider();
+            RebarSplitOnEqualityTabProvider rebarSplitOnEqualityTab = new RebarSplitOnEqualityTabProvider();
+            RebarParallelBarSetsInViewTabProvider rebarParallelBarSetsTab = new RebarParallelBarSetsInViewTabProvider();
+            RebarSingleBarInViewTabProvider rebarSingleBarTab = new RebarSingleBarInViewTabProvider();
             // The tab order here differs from the creation order: the split-on-equality tab is
             // last.
-            TreeViewNodeProvider tvnp5 = new TreeViewNodeProvider("Rebar Bars", new ObservableCollectionEx<ITreeViewTabProvider>() { httpRe, http1Re, http5Re,http6Re,http2Re }, "Rebar");
+            TreeViewNodeProvider tvnp5 = new TreeViewNodeProvider("Rebar Bars", new ObservableCollectionEx<ITreeViewTabProvider>() { rebarParallelAndPerpendicularTab, rebarDimRulesTab, rebarParallelBarSetsTab,rebarSingleBarTab,rebarSplitOnEqualityTab }, "Rebar");
             tvnp5.ImageResourceName = "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\Rebars.png";
             TreeNodes.Add(tvnp5);
 
 
-            DimensionPriorityTabProvider http4 = new DimensionPriorityTabProvider();
-            TreeViewNodeProvider tvnp6 = new TreeViewNodeProvider("Dimensioning Priority & Notes", new ObservableCollectionEx<ITreeViewTabProvider>() { http4 }, "DimPriority");
+            DimensionPriorityTabProvider dimensionPriorityTab = new DimensionPriorityTabProvider();
+            TreeViewNodeProvider tvnp6 = new TreeViewNodeProvider("Dimensioning Priority & Notes", new ObservableCollectionEx<ITreeViewTabProvider>() { dimensionPriorityTab }, "DimPriority");
             tvnp6.ImageResourceName = "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
             TreeNodes.Add(tvnp6);
 
-            NotePositioningTabProvider http7 = new NotePositioningTabProvider();
+            NotePositioningTabProvider notePositioningTab = new NotePositioningTabProvider();
             // This node reuses the "DimPriority" tag of the previous node, so any lookup by tag
             // cannot tell these two nodes apart.
-            TreeViewNodeProvider tvnp7 = new TreeViewNodeProvider("Note Positioning", new ObservableCollectionEx<ITreeViewTabProvider>() { http7 }, "DimPriority");
+            TreeViewNodeProvider tvnp7 = new TreeViewNodeProvider("Note Positioning", new ObservableCollectionEx<ITreeViewTabProvider>() { notePositioningTab }, "DimPriority");
 
             tvnp7.ImageResourceName = "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
             TreeNodes.Add(tvnp7);
@@ -220,13 +220,13 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms
                 // else throws, and the outer catch then stops the refresh for all remaining nodes.
                 foreach (TreeViewNodeProvider item in TreeNodes)
                 {
-                    foreach (var il in item.TabsProvider)
+                    foreach (var tab in item.TabsProvider)
                     {
                         // A failure in one tab is swallowed so that the remaining tabs still get
                         // refreshed.
                         try
                         {
-                            il.GetType().GetMethod("RefreshTabImages")?.Invoke(il, new object[] { SAS });
+                            tab.GetType().GetMethod("RefreshTabImages")?.Invoke(tab, new object[] { SAS });
 
                         }catch { }
 
@@ -266,10 +266,10 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms
                 {
                     // Only the first selected entry counts. Find returns null when none is
                     // selected.
-                    var solved = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
-                    if (solved != null)
+                    var selected = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
+                    if (selected != null)
                     {
-                        switch (solved.Item)
+                        switch (selected.Item)
                         {
                             case DimensionableItemType.Unknown:
                                 break;
