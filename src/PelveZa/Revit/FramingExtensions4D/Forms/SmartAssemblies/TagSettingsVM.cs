@@ -50,13 +50,13 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.SmartAssemblies
 			TagSettingsPair p2 = new TagSettingsPair();
 
 			p1.Cat = new CategoryConfigItem();
-			p1.Cat.SetAllTemplates(GetAllTagtemplatesInDocument(doc), doc);
+			p1.Cat.SetAllTemplates(GetTagCategoriesInDocument(doc), doc);
 
 			p1.ConfigItem = new TagTemplateConfigItem();
 			p1.ConfigItem.SetAllTemplates(TagTemplateConfigItem.GetAllTagTemplatesInDocument(doc), doc);
 
 			p2.Cat = new CategoryConfigItem();
-			p2.Cat.SetAllTemplates(GetAllTagtemplatesInDocument(doc), doc);
+			p2.Cat.SetAllTemplates(GetTagCategoriesInDocument(doc), doc);
 
 			p2.ConfigItem = new TagTemplateConfigItem();
 			p2.ConfigItem.SetAllTemplates(TagTemplateConfigItem.GetAllTagTemplatesInDocument(doc), doc);
@@ -69,13 +69,13 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.SmartAssemblies
 		/// Returns "None" plus the names of the rebar, structural connection and framing
 		/// categories, sorted by name.
 		/// </summary>
-		public static List<VM.ElementIdAndName> GetAllTagtemplatesInDocument(Document doc)
+		public static List<VM.ElementIdAndName> GetTagCategoriesInDocument(Document doc)
 		{
-			var cc = new List<BuiltInCategory>();
+			var categories = new List<BuiltInCategory>();
 
-			cc.Add(BuiltInCategory.OST_Rebar);
-			cc.Add(BuiltInCategory.OST_StructConnections);
-			cc.Add(BuiltInCategory.OST_StructuralFraming);
+			categories.Add(BuiltInCategory.OST_Rebar);
+			categories.Add(BuiltInCategory.OST_StructConnections);
+			categories.Add(BuiltInCategory.OST_StructuralFraming);
 
 			var retVal = new List<VM.ElementIdAndName>();
 
@@ -85,7 +85,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.SmartAssemblies
 				// sorted together with the other names and is not pinned to the top.
 				retVal.Add(new VM.ElementIdAndName(ElementId.InvalidElementId, Localization.GetString("globalListItemNone", "-- None --")));
 
-				foreach (var item in cc)
+				foreach (var item in categories)
 				{
 					// If a category lookup throws, the catch returns whatever was added so far
 					// without sorting it.
