@@ -23,7 +23,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.SmartAssemblies
 			{
 				try
 				{
-					var im = (TAG);
+					var im = TAG;
 					//params
 					if (settings.RebarSettings.CommonDimensioningInView.PositioningRule == RebarDimensionPositioningRules.BottomRight) { im += "BR"; }
 					if (settings.RebarSettings.CommonDimensioningInView.PositioningRule == RebarDimensionPositioningRules.None) { im += "NL"; }
