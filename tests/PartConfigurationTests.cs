@@ -58,7 +58,7 @@ namespace PelveZa.Tests
             Assert.Equal(new[] { "SheatingDimensions", "SheathingLayout", "DivisionProfile", "SheathingMark", "Opening", "LOutterCornerInner", "LOutterCornerInner", "FConnection", "TConnection", "SheathingCncNailing" }, Tags(vm));
             Assert.Equal(new[] { "SheathingLayoutTabSingleLayer", "SplitSettingsTab" }, vm.TreeNodes[1].TabsProvider.Select(t => t.TAG));
             Assert.Equal(new[] { "globalCaptionInnerInnerCorner", "globalCaptionOuterCorner" }, vm.TreeNodes[5].TabsProvider.Select(t => t.DisplayName));
-            Assert.NotNull(vm.SAS.SplitSettings.SplitS);
+            Assert.NotNull(vm.Configuration.SplitSettings.SplitS);
             Assert.All(vm.TreeNodes.Take(9), n => Assert.True(n.IsVisible));
             Assert.False(vm.TreeNodes[9].IsVisible);
             Assert.Equal(Root + "NonSheathingParts\\Images\\Tree\\OpeningTree.png", vm.TreeNodes[4].ImageResourceName);
@@ -97,7 +97,7 @@ namespace PelveZa.Tests
             var partVm = new PartOrSheathingConfigurationTreeWindowVM<PartConfigurationVM>(new PartConfigurationVM());
             var skipped = new NameImageTab();
             partVm.TreeNodes[0].TabsProvider.Add(skipped);
-            partVm.SAS.ConfigurationName = "Panels";
+            partVm.Configuration.ConfigurationName = "Panels";
             Assert.Null(skipped.TabInnerImage);
 
             GLOBAL_STATE.FRAME_HOST_TYPE = GLOBAL_STATE.FRAME_HOST_TYPE_ENUM.ROOF;

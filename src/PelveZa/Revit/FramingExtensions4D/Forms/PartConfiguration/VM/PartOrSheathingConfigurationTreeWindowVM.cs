@@ -33,27 +33,27 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             set { _RDOC = value; }
         }
 
-        public T SAS { get => _sas; set => _sas = value; }
+        public T Configuration { get => _configuration; set => _configuration = value; }
 
-        private T _sas = new T();
+        private T _configuration = new T();
 
         /// <summary>
-        /// The argument replaces the field initializer's new T(), so the default null leaves _sas
+        /// The argument replaces the field initializer's new T(), so the default null leaves _configuration
         /// null. In that case no handler is attached, neither type test in InitTabs matches, and
         /// the tree stays empty.
         /// </summary>
-        public PartOrSheathingConfigurationTreeWindowVM(T sas = null)
+        public PartOrSheathingConfigurationTreeWindowVM(T configuration = null)
         {
-            _sas = sas;
+            _configuration = configuration;
             // The handler is attached only when the configuration raises PropertyChanged.
             // Otherwise tab images are set once, at the end of InitTabs, and never refreshed.
-            if (_sas is INotifyPropertyChanged settingsProfileNotify)
+            if (_configuration is INotifyPropertyChanged settingsProfileNotify)
             {
                 settingsProfileNotify.PropertyChanged += SettingsChangeed;
             }
 
-            // This must run after _sas is assigned, because InitTabs picks the part or sheathing
-            // layout from the runtime type of _sas.
+            // This must run after _configuration is assigned, because InitTabs picks the part or sheathing
+            // layout from the runtime type of _configuration.
             InitTabs();
         }
 
@@ -96,7 +96,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         }
 
         /// <summary>
-        /// Adds the tree nodes for whichever configuration type _sas holds, then applies tab images
+        /// Adds the tree nodes for whichever configuration type _configuration holds, then applies tab images
         /// once. Any exception is logged and swallowed, so nodes added before the failure stay in
         /// the tree.
         /// </summary>
@@ -113,16 +113,16 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                 }
 
 
-                if (_sas is PartConfigurationVM sasPart)
+                if (_configuration is PartConfigurationVM partConfiguration)
                 {
-                    InitTabsPartConfiguration(sasPart, isVisibleTreeOrTab);
+                    InitTabsPartConfiguration(partConfiguration, isVisibleTreeOrTab);
                 }
 
                 // This is a separate if rather than else if, so a type matching both checks would
                 // get both node sets added to the same TreeNodes.
-                if (_sas is SheathingConfigurationVM sasSheathing)
+                if (_configuration is SheathingConfigurationVM sheathingConfiguration)
                 {
-                    InitTabsSheathingConfiguration(sasSheathing,isVisibleTreeOrTab);
+                    InitTabsSheathingConfiguration(sheathingConfiguration,isVisibleTreeOrTab);
                 }
 
                 // This call refreshes images for the tabs just added. It passes null sender and
@@ -138,83 +138,83 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         /// Builds the part configuration tree with one or two generic image tabs per node. Nodes
         /// are added in the order they appear in the window.
         /// </summary>
-        private void InitTabsPartConfiguration(PartConfigurationVM sas,bool isVisibleTreeOrTab)
+        private void InitTabsPartConfiguration(PartConfigurationVM configuration,bool isVisibleTreeOrTab)
         {
             // Display attributes are initialised before any tab receives its Data object.
-            sas.InitDisplayAttributes();
+            configuration.InitDisplayAttributes();
 
             var sheatingDimensionsTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("SheathingDimensionsTree_Tab1", Ac.Mui.Localization.GetString("globalCaptionPartDimensions"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\SheatingDimensions\\", "SheathingDimensionsTree_Tab1")
             {
-                Data = sas.SheatingDimensionSettings
+                Data = configuration.SheatingDimensionSettings
             };
             IEnumerable<ITreeViewTabProvider> sheatingDimensionsTabList = new List<ITreeViewTabProvider>() { sheatingDimensionsTab };
-            TreeViewNodeProvider sheatingDimensionsSelector = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionPartDimensions"), new ObservableCollectionEx<ITreeViewTabProvider>(sheatingDimensionsTabList), "SheatingDimensions") { ImageResourceName = TreeImagesBasePathPartConf + "SheathingDimensionsTree.png", Data = sas.SheatingDimensionSettings };
+            TreeViewNodeProvider sheatingDimensionsSelector = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionPartDimensions"), new ObservableCollectionEx<ITreeViewTabProvider>(sheatingDimensionsTabList), "SheatingDimensions") { ImageResourceName = TreeImagesBasePathPartConf + "SheathingDimensionsTree.png", Data = configuration.SheatingDimensionSettings };
 
             TreeNodes.Add(sheatingDimensionsSelector);
 
 
             var sheathingLayoutTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("SheathingLayoutTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionPartLayout"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\SheathingLayout\\", "Sheathing_LayoutTree_Tab1")
             {
-                Data = sas.SheatingLayoutSettings
+                Data = configuration.SheatingLayoutSettings
             };
             var splitSettingsTab = new Tabs.Shared.SplitSettingsTabProvider();
 
             // The split settings tab needs a SplitS object to edit. An empty default is created
             // here when none was loaded, and this changes the configuration object itself.
-            if (sas.SplitSettings.SplitS == null) {
-                sas.SplitSettings.SplitS = new PelveZa.SplitExtentions.SplitSettings();
+            if (configuration.SplitSettings.SplitS == null) {
+                configuration.SplitSettings.SplitS = new PelveZa.SplitExtentions.SplitSettings();
             }
-            splitSettingsTab.Data = sas.SplitSettings;
+            splitSettingsTab.Data = configuration.SplitSettings;
 
             // The layout node holds two tabs, the layout tab first and the split tab second. List
             // order is tab order.
             IEnumerable<ITreeViewTabProvider> tabs = new List<ITreeViewTabProvider>() { sheathingLayoutTab, splitSettingsTab };
             var sheathingLayoutTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionPartLayout"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs), "SheathingLayout");
             sheathingLayoutTabTreeView.ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png";
-            sheathingLayoutTabTreeView.Data = sas.SheatingLayoutSettings;
+            sheathingLayoutTabTreeView.Data = configuration.SheatingLayoutSettings;
             TreeNodes.Add(sheathingLayoutTabTreeView);
 
             //DivisionProfileSingleLayerTab
             var divisionProfileSingleLayerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("DivisionProfileSingleLayerTab", FramingLocalizationUtils.GetString("globalCaptionPartLayout"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\SheathingLayout\\", "Sheathing_LayoutTree_Tab1")
             {
-                Data = sas.SheatingLayoutSettings
+                Data = configuration.SheatingLayoutSettings
             };
 
             IEnumerable<ITreeViewTabProvider> divisionProfileTabs = new List<ITreeViewTabProvider>() { divisionProfileSingleLayerTab };
             var divisionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionDivisionProfile"), new ObservableCollectionEx<ITreeViewTabProvider>(divisionProfileTabs), "DivisionProfile");
             divisionTabTreeView.ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png";
-            divisionTabTreeView.Data = sas.SheatingLayoutSettings;
+            divisionTabTreeView.Data = configuration.SheatingLayoutSettings;
             TreeNodes.Add(divisionTabTreeView);
 
             //SheatingMarkTabSingleLayer
             var sheathingMarkSingleLayerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("SheatingMarkTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionSheathingMark"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\Mark\\", "Sheathing_MarkTree_Tab1")
             {
-                Data = sas.SheatingMarkSettings
+                Data = configuration.SheatingMarkSettings
             };
             IEnumerable<ITreeViewTabProvider> sheathingMarkSingleTabs = new List<ITreeViewTabProvider>() { sheathingMarkSingleLayerTab };
             var sheathingMarkTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingMark"), new ObservableCollectionEx<ITreeViewTabProvider>(sheathingMarkSingleTabs), "SheathingMark");
             sheathingMarkTabTreeView.ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png";
-            sheathingMarkTabTreeView.Data = sas.SheatingMarkSettings;
+            sheathingMarkTabTreeView.Data = configuration.SheatingMarkSettings;
             TreeNodes.Add(sheathingMarkTabTreeView);
 
             var sheathingAdditionalOpening = new Tabs.GenericMouseMoveChangeImageTabProviderBase("AdditionalOpeningOffsetTabTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionOpening"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\Opening\\", "Sheathing_OpeningTree_Tab1")
             {
-                Data = sas.AdditionalOpeningOffsets
+                Data = configuration.AdditionalOpeningOffsets
             };
             IEnumerable<ITreeViewTabProvider> openingTabs = new List<ITreeViewTabProvider>() { sheathingAdditionalOpening };
             var additionalOpeningTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionOpening"), new ObservableCollectionEx<ITreeViewTabProvider>(openingTabs), "Opening");
             additionalOpeningTabTreeView.ImageResourceName = TreeImagesBasePathPartConf + "OpeningTree.png";
-            additionalOpeningTabTreeView.Data = sas.AdditionalOpeningOffsets;
+            additionalOpeningTabTreeView.Data = configuration.AdditionalOpeningOffsets;
             TreeNodes.Add(additionalOpeningTabTreeView);
 
 
             var lConnectionOuterCornerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionOuterCorner"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\L\\Outer-Corner-Inner-Sheating\\", "LConnectionTree_Tab1")
             {
-                Data = sas.LConnectionSettings.OuterCorner
+                Data = configuration.LConnectionSettings.OuterCorner
             };
             var lConnectionInnerCornerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionInnerInnerCorner"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\L\\Inner-Corner-Inner-Sheating\\", "LConnectionTree_Tab2")
             {
-                Data = sas.LConnectionSettings.InnerCorner
+                Data = configuration.LConnectionSettings.InnerCorner
             };
             
             // The inner corner tab is listed before the outer corner tab, so it is shown first
@@ -223,7 +223,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var lConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionLConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(lInnerOuterTabs), "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "LConnectionTree.png",
-                Data = sas.LConnectionSettings,
+                Data = configuration.LConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
             TreeNodes.Add(lConnectionTabTreeView);
@@ -232,11 +232,11 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
             var vConnectionOuterCornerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionOuterCorner"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\V\\Outer-Corner-Inner-Sheating\\", "LConnectionTree_Tab1")
             {
-                Data = sas.VConnectionSettings.OuterCorner
+                Data = configuration.VConnectionSettings.OuterCorner
             };
             var vConnectionInnerCornerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionInnerInnerCorner"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\V\\Inner-Corner-Inner-Sheating\\", "LConnectionTree_Tab2")
             {
-                Data = sas.VConnectionSettings.InnerCorner
+                Data = configuration.VConnectionSettings.InnerCorner
             };
 
             // Same inner-then-outer tab order as the L connection node.
@@ -244,7 +244,7 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var vConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionVConnectionTree"), new ObservableCollectionEx<ITreeViewTabProvider>(vInnerOuterTabs), "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "VConnectionTree.png",
-                Data = sas.VConnectionSettings,
+                Data = configuration.VConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
             TreeNodes.Add(vConnectionTabTreeView);
@@ -252,23 +252,23 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             //F Connection
             var startEndConnectionTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionStartEndConnection"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Start-End-Connection-Inner\\", "EndConnectionTree_Tab1")
             {
-                Data = sas.FreeEndConnectionSettings.StartEndConnectionSheatingSettings,
+                Data = configuration.FreeEndConnectionSettings.StartEndConnectionSheatingSettings,
                 IsVisible = isVisibleTreeOrTab
             };
 
             var freeEndStartTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSingleSettingsTabSingleLayer", FramingLocalizationUtils.GetString("globalCaptionFreeEndStart"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Free-End-Outer-Inner\\", "EndConnectionTree_Tab3")
             {
-                Data = sas.FreeEndConnectionSettings.FreeEndConnectionSheatingSettings
+                Data = configuration.FreeEndConnectionSettings.FreeEndConnectionSheatingSettings
             };
             var freeEndEndTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSingleSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionFreeEndEnd"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Free-End-End-Outer-Inner\\", "EndConnectionTree_Tab4")
             {
-                Data = sas.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings
+                Data = configuration.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings
             };
             IEnumerable<ITreeViewTabProvider> fInnerOuterTabs = new List<ITreeViewTabProvider>() { startEndConnectionTab, freeEndStartTab, freeEndEndTab };
             var fConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionFreeEndConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(fInnerOuterTabs), "FConnection")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "EndConnectionTree.png",
-                Data = sas.FreeEndConnectionSettings
+                Data = configuration.FreeEndConnectionSettings
             };
             TreeNodes.Add(fConnectionTabTreeView);
 
@@ -276,12 +276,12 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             //T Connection
             var tConnectionTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTabSingleLayer", Ac.Mui.Localization.GetString("globalCaptionTConnection"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\T\\", "TConnectionTree_Tab1")
             {
-                Data = sas.TConnectionSettings
+                Data = configuration.TConnectionSettings
             };
             var tConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionTConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(new List<ITreeViewTabProvider>() { tConnectionTab }), "TConnection")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "TConnectionTree.png",
-                Data = sas.TConnectionSettings,
+                Data = configuration.TConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
             TreeNodes.Add(tConnectionTabTreeView);
@@ -291,12 +291,12 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
             // The tab edits CncNailingSettings, while its node's Data below is
             // SheatingLayoutSettings.
-            var cncNailing = new CncNailingTab { DisplayName = Ac.Mui.Localization.GetString("globalCaptionPartCncNailing"), Data = sas.CncNailingSettings };
+            var cncNailing = new CncNailingTab { DisplayName = Ac.Mui.Localization.GetString("globalCaptionPartCncNailing"), Data = configuration.CncNailingSettings };
             IEnumerable<ITreeViewTabProvider> cncNailingTab = new List<ITreeViewTabProvider>() { cncNailing };
             var cncNailingTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionPartCncNailing"), new ObservableCollectionEx<ITreeViewTabProvider>(cncNailingTab), "SheathingCncNailing")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "SheathingLayoutTree.png",
-                Data = sas.SheatingLayoutSettings,
+                Data = configuration.SheatingLayoutSettings,
                 IsVisible = GLOBAL_SETTINGS.OPEN_ALL_TREE
             };
             TreeNodes.Add(cncNailingTabTreeView);
@@ -307,70 +307,70 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         /// Builds the sheathing configuration tree. Most groups have separate inner and outer
         /// sheathing tabs, each bound to its own settings sub-object.
         /// </summary>
-        private void InitTabsSheathingConfiguration(SheathingConfigurationVM sas, bool isVisibleTreeOrTab)
+        private void InitTabsSheathingConfiguration(SheathingConfigurationVM configuration, bool isVisibleTreeOrTab)
         {
             // Display attributes are initialised on each settings group before tabs bind to them.
             // Only the V connection group is called with true.
-            sas.SheatingDimensionSettings.InitDisplayAttributes(false);
-            sas.LConnectionSettings.InitDisplayAttributes(false);
-            sas.VConnectionSettings.InitDisplayAttributes(true);
-            sas.TConnectionSettings.InitDisplayAttributes();
-            sas.FreeEndConnectionSettings.InitDisplayAttributes();
-            sas.SheatingLayoutSettings.InitDisplayAttributes();
-            sas.SheatingMarkSettings.InitDisplayAttributes();
-            sas.AdditionalOpeningOffsets.InitDisplayAttributes();
+            configuration.SheatingDimensionSettings.InitDisplayAttributes(false);
+            configuration.LConnectionSettings.InitDisplayAttributes(false);
+            configuration.VConnectionSettings.InitDisplayAttributes(true);
+            configuration.TConnectionSettings.InitDisplayAttributes();
+            configuration.FreeEndConnectionSettings.InitDisplayAttributes();
+            configuration.SheatingLayoutSettings.InitDisplayAttributes();
+            configuration.SheatingMarkSettings.InitDisplayAttributes();
+            configuration.AdditionalOpeningOffsets.InitDisplayAttributes();
 
-            var sheatingDimensionsTab = new Tabs.SheatingDimensionsTabProvider() { Data = sas.SheatingDimensionSettings };
+            var sheatingDimensionsTab = new Tabs.SheatingDimensionsTabProvider() { Data = configuration.SheatingDimensionSettings };
             IEnumerable<ITreeViewTabProvider> sheatingDimensionsTabList = new List<ITreeViewTabProvider>() { sheatingDimensionsTab };
-            TreeViewNodeProvider sheatingDimensionsSelector = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheatingDimensions"), new ObservableCollectionEx<ITreeViewTabProvider>(sheatingDimensionsTabList), "SheatingDimensions") { ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingDimensionsTree.png", Data = sas.SheatingDimensionSettings };
+            TreeViewNodeProvider sheatingDimensionsSelector = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheatingDimensions"), new ObservableCollectionEx<ITreeViewTabProvider>(sheatingDimensionsTabList), "SheatingDimensions") { ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingDimensionsTree.png", Data = configuration.SheatingDimensionSettings };
             TreeNodes.Add(sheatingDimensionsSelector);
 
-            var sheathingLayoutInnerTab = new SheatingLayoutInnerTabProvider() { Data = sas.SheatingLayoutSettings.InnerSheathing};
-            var sheathingLayoutOuterTab = new SheatingLayoutOuterTabProvider() { Data = sas.SheatingLayoutSettings.OuterSheathing };
+            var sheathingLayoutInnerTab = new SheatingLayoutInnerTabProvider() { Data = configuration.SheatingLayoutSettings.InnerSheathing};
+            var sheathingLayoutOuterTab = new SheatingLayoutOuterTabProvider() { Data = configuration.SheatingLayoutSettings.OuterSheathing };
 
             // The division profile tabs share the InnerSheathing and OuterSheathing objects with
             // the layout tabs. Edits in either node therefore change the same data.
-            var divisionProfileInnerTab = new DivisionProfileInnerTabProvider { Data = sas.SheatingLayoutSettings.InnerSheathing};
-            var divisionProfileOuterTab = new DivisionProfileOuterTabProvider() { Data = sas.SheatingLayoutSettings.OuterSheathing };
+            var divisionProfileInnerTab = new DivisionProfileInnerTabProvider { Data = configuration.SheatingLayoutSettings.InnerSheathing};
+            var divisionProfileOuterTab = new DivisionProfileOuterTabProvider() { Data = configuration.SheatingLayoutSettings.OuterSheathing };
 
             IEnumerable<ITreeViewTabProvider> tabs = new List<ITreeViewTabProvider>() { sheathingLayoutInnerTab, sheathingLayoutOuterTab };
             var sheathingLayoutTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingLayout"), new ObservableCollectionEx<ITreeViewTabProvider>(tabs), "SheathingLayout");
             sheathingLayoutTabTreeView.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
-            sheathingLayoutTabTreeView.Data = sas.SheatingLayoutSettings;
+            sheathingLayoutTabTreeView.Data = configuration.SheatingLayoutSettings;
             TreeNodes.Add(sheathingLayoutTabTreeView);
 
             IEnumerable<ITreeViewTabProvider> divisionProfileTabs = new List<ITreeViewTabProvider>() { divisionProfileInnerTab, divisionProfileOuterTab };
             var divisionProfileTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionDivisionProfile"), new ObservableCollectionEx<ITreeViewTabProvider>(divisionProfileTabs), "DivisionProfile");
             divisionProfileTabTreeView.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
-            divisionProfileTabTreeView.Data = sas.SheatingLayoutSettings;
+            divisionProfileTabTreeView.Data = configuration.SheatingLayoutSettings;
             TreeNodes.Add(divisionProfileTabTreeView);
 
-            var sheathingMarkTabInner = new SheatingMarkInnerTabProvider() { Data = sas.SheatingMarkSettings.InnerSheathing};
-            var sheathingMarkTabOuter = new SheatingMarkOuterTabProvider() { Data = sas.SheatingMarkSettings.OuterSheathing };
+            var sheathingMarkTabInner = new SheatingMarkInnerTabProvider() { Data = configuration.SheatingMarkSettings.InnerSheathing};
+            var sheathingMarkTabOuter = new SheatingMarkOuterTabProvider() { Data = configuration.SheatingMarkSettings.OuterSheathing };
             IEnumerable<ITreeViewTabProvider> sheathingMarkTabs = new List<ITreeViewTabProvider>() { sheathingMarkTabInner, sheathingMarkTabOuter };
             var sheathingMarkTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingMark"), new ObservableCollectionEx<ITreeViewTabProvider>(sheathingMarkTabs), "SheathingMark");
             sheathingMarkTabTreeView.ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png";
-            sheathingMarkTabTreeView.Data = sas.SheatingMarkSettings;
+            sheathingMarkTabTreeView.Data = configuration.SheatingMarkSettings;
             TreeNodes.Add(sheathingMarkTabTreeView);
 
-            var sheathingAdditionalOpeningInner = new AdditionalOpeningOffsetInnerTabProvider() { Data = sas.AdditionalOpeningOffsets.InnerSheathing };
-            var sheathingAdditionalOpeningOutter = new AdditionalOpeningOffsetOutterTabProvider() { Data = sas.AdditionalOpeningOffsets.OuterSheathing };
+            var sheathingAdditionalOpeningInner = new AdditionalOpeningOffsetInnerTabProvider() { Data = configuration.AdditionalOpeningOffsets.InnerSheathing };
+            var sheathingAdditionalOpeningOutter = new AdditionalOpeningOffsetOutterTabProvider() { Data = configuration.AdditionalOpeningOffsets.OuterSheathing };
             IEnumerable<ITreeViewTabProvider> openingTabs = new List<ITreeViewTabProvider>() { sheathingAdditionalOpeningInner, sheathingAdditionalOpeningOutter };
             var additionalOpeningTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionOpening"), new ObservableCollectionEx<ITreeViewTabProvider>(openingTabs), "Opening");
             additionalOpeningTabTreeView.ImageResourceName = TreeImagesBasePathSheathingConf + "OpeningTree.png";
-            additionalOpeningTabTreeView.Data = sas.AdditionalOpeningOffsets;
+            additionalOpeningTabTreeView.Data = configuration.AdditionalOpeningOffsets;
             TreeNodes.Add(additionalOpeningTabTreeView);
 
 
-            var lConnectionOuterCornerInnerTab = new LOutterCornerInnerTabProvider { Data = sas.LConnectionSettings.OuterCornerInnerSheatingSettings };
-            var lConnectionOuterCornerOuterTab = new LOuterCornerOuterTabProvider { Data = sas.LConnectionSettings.OuterCornerOuterSheatingSettings };
+            var lConnectionOuterCornerInnerTab = new LOutterCornerInnerTabProvider { Data = configuration.LConnectionSettings.OuterCornerInnerSheatingSettings };
+            var lConnectionOuterCornerOuterTab = new LOuterCornerOuterTabProvider { Data = configuration.LConnectionSettings.OuterCornerOuterSheatingSettings };
 
-            var lConnectionInnerCornerOuterTab = new LInnerCornerOuterTabProvider { Data = sas.LConnectionSettings.InnerCornerOuterSheatingSettings };
-            var lConnectionInnerCornerInnerTab = new LInnerCornerInnerTabProvider { Data = sas.LConnectionSettings.InnerCornerInnerSheatingSettings };
+            var lConnectionInnerCornerOuterTab = new LInnerCornerOuterTabProvider { Data = configuration.LConnectionSettings.InnerCornerOuterSheatingSettings };
+            var lConnectionInnerCornerInnerTab = new LInnerCornerInnerTabProvider { Data = configuration.LConnectionSettings.InnerCornerInnerSheatingSettings };
 
             // This T connection tab is created here but added later, as the only tab of the T
             // connection node.
-            var connectionTab = new Tabs.ConnectionTabProvider { Data = sas.TConnectionSettings.Settings };
+            var connectionTab = new Tabs.ConnectionTabProvider { Data = configuration.TConnectionSettings.Settings };
 
             // The tab order is outer-corner inner, inner-corner inner, outer-corner outer, then
             // inner-corner outer. This groups the tabs by sheathing side rather than by corner.
@@ -379,18 +379,18 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var lConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionLConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(lInnerOuterTabs), "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + "LConnectionTree.png",
-                Data = sas.LConnectionSettings,
+                Data = configuration.LConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
 
             TreeNodes.Add(lConnectionTabTreeView);
 
             //V Connection
-            var vConnectionOuterCornerInnerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionOuterInnerSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Outer-Corner-Inner-Sheating\\", "LConnectionTree_Tab1") { Data = sas.VConnectionSettings.OuterCornerInnerSheatingSettings };
-            var vConnectionOuterCornerOuterTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionOuterOutterSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Outer-Corner-Outer-Sheating\\", "LConnectionTree_Tab3") { Data = sas.VConnectionSettings.OuterCornerOuterSheatingSettings };
+            var vConnectionOuterCornerInnerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionOuterInnerSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Outer-Corner-Inner-Sheating\\", "LConnectionTree_Tab1") { Data = configuration.VConnectionSettings.OuterCornerInnerSheatingSettings };
+            var vConnectionOuterCornerOuterTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionOuterOutterSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Outer-Corner-Outer-Sheating\\", "LConnectionTree_Tab3") { Data = configuration.VConnectionSettings.OuterCornerOuterSheatingSettings };
 
-            var vConnectionInnerCornerOuterTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionInnerOuterSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Inner-Corner-Outer-Sheating\\", "LConnectionTree_Tab4") { Data = sas.VConnectionSettings.InnerCornerOuterSheatingSettings };
-            var vConnectionInnerCornerInnerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionInnerInnerSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Inner-Corner-Inner-Sheating\\", "LConnectionTree_Tab2") { Data = sas.VConnectionSettings.InnerCornerInnerSheatingSettings };
+            var vConnectionInnerCornerOuterTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionInnerOuterSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Inner-Corner-Outer-Sheating\\", "LConnectionTree_Tab4") { Data = configuration.VConnectionSettings.InnerCornerOuterSheatingSettings };
+            var vConnectionInnerCornerInnerTab = new Tabs.GenericMouseMoveChangeImageTabProviderBase("PartConnectionSettingsTab", Ac.Mui.Localization.GetString("globalCaptionInnerInnerSheating"), "pack://application:,,,/PelveZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\V\\Inner-Corner-Inner-Sheating\\", "LConnectionTree_Tab2") { Data = configuration.VConnectionSettings.InnerCornerInnerSheatingSettings };
 
             // Same side-grouped order as the L connection tabs. The image folders here come from
             // Images\Tabs\V, not NonSheathingParts.
@@ -398,26 +398,26 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var vConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionVConnectionTree"), new ObservableCollectionEx<ITreeViewTabProvider>(vInnerOuterTabs), "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + "VConnectionTree.png",
-                Data = sas.VConnectionSettings,
+                Data = configuration.VConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
             TreeNodes.Add(vConnectionTabTreeView);
 
 
 
-            var freeEndStartInner = new FreeStartEndInner { Data = sas.FreeEndConnectionSettings.StartEndConnectionInnerSheatingSettings };
+            var freeEndStartInner = new FreeStartEndInner { Data = configuration.FreeEndConnectionSettings.StartEndConnectionInnerSheatingSettings };
             // Only the two start/end tabs follow the host-based visibility. The free-end start and
             // end tabs after them are always visible.
             freeEndStartInner.IsVisible = isVisibleTreeOrTab;
-            var freeEndStartOuter = new FreeStartEndOuter { Data = sas.FreeEndConnectionSettings.StartEndConnectionOuterSheatingSettings };
+            var freeEndStartOuter = new FreeStartEndOuter { Data = configuration.FreeEndConnectionSettings.StartEndConnectionOuterSheatingSettings };
             freeEndStartOuter.IsVisible = isVisibleTreeOrTab;
-            var freeEndStartTab = new Tabs.FreeEndStartTabProvider() { Data = sas.FreeEndConnectionSettings.FreeEndConnectionSheatingSettings };
-            var freeEndEndTab = new FreeEndEndTabProvider { Data = sas.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings };
+            var freeEndStartTab = new Tabs.FreeEndStartTabProvider() { Data = configuration.FreeEndConnectionSettings.FreeEndConnectionSheatingSettings };
+            var freeEndEndTab = new FreeEndEndTabProvider { Data = configuration.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings };
             IEnumerable<ITreeViewTabProvider> fInnerOuterTabs = new List<ITreeViewTabProvider>() { freeEndStartInner, freeEndStartOuter, freeEndStartTab, freeEndEndTab };
             var fConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionFreeEndConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(fInnerOuterTabs), "FConnection")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + "EndConnectionTree.png",
-                Data = sas.FreeEndConnectionSettings
+                Data = configuration.FreeEndConnectionSettings
             };
             TreeNodes.Add(fConnectionTabTreeView);
 
@@ -427,18 +427,18 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var tConnectionTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionTConnection"), new ObservableCollectionEx<ITreeViewTabProvider>(new List<ITreeViewTabProvider>() { connectionTab }), "TConnection")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + "TConnectionTree.png",
-                Data = sas.TConnectionSettings,
+                Data = configuration.TConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
             TreeNodes.Add(tConnectionTabTreeView);
 
 
-            var cncNailing = new CncNailingTab { Data = sas.CncNailingSettings };
+            var cncNailing = new CncNailingTab { Data = configuration.CncNailingSettings };
             IEnumerable<ITreeViewTabProvider> cncNailingTab = new List<ITreeViewTabProvider>() { cncNailing };
             var cncNailingTabTreeView = new TreeViewNodeProvider(Ac.Mui.Localization.GetString("globalCaptionSheathingCncNailing"), new ObservableCollectionEx<ITreeViewTabProvider>(cncNailingTab), "SheathingCncNailing")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + "SheathingLayoutTree.png",
-                Data = sas.SheatingLayoutSettings,
+                Data = configuration.SheatingLayoutSettings,
                 IsVisible = GLOBAL_SETTINGS.OPEN_ALL_TREE
             };
             TreeNodes.Add(cncNailingTabTreeView);
@@ -472,9 +472,9 @@ namespace PelveZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                                 // Invoked only when its one parameter takes the configuration's
                                 // type, so tabs written for the other configuration are skipped.
                                 var parameters = method.GetParameters();
-                                if (parameters.Length == 1 && parameters[0].ParameterType.IsInstanceOfType(SAS))
+                                if (parameters.Length == 1 && parameters[0].ParameterType.IsInstanceOfType(Configuration))
                                 {
-                                    method.Invoke(tab, new object[] { SAS });
+                                    method.Invoke(tab, new object[] { Configuration });
                                 }
                             }
                         }
